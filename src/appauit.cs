@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Quit button; Application.Quit has no effect in the editor or on platforms that ignore it.
+/// </summary>
+public class appauit : MonoBehaviour {
+    public void OnClick()
+    {
+        Application.Quit();
+    }
+
+}
