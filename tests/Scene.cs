@@ -1,0 +1,39 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts a new run of the game on the engine stand-in.</summary>
+public abstract class SceneTest
+{
+	protected SceneTest() { Host.Reset(); }
+
+	/// <summary>
+	/// An object as a scene holds it: its components added with their empty engine-object fields
+	/// filled, and <paramref name="setup"/> run before it wakes, as a scene's values are in place by Awake.
+	/// </summary>
+	protected static GameObject Build(string name, string tag, Action<GameObject> setup, params Type[] components)
+	{
+		var go = new GameObject(name);
+		go.SetActive(false);
+		if (tag != null) go.tag = tag;
+		foreach (var type in components) Host.Fill(go.AddComponent(type));
+		setup?.Invoke(go);
+		go.SetActive(true);
+		return go;
+	}
+
+	protected static Main3 NewMain3() => Build("Main3", "Main3", null, typeof(Main3)).GetComponent<Main3>();
+
+	protected static GameObject Camera(int esena, params Type[] components) =>
+		Build("Main Camera", "MainCamera", go => go.GetComponent<NavegarEsena>().esena = esena, Prepend(typeof(NavegarEsena), components));
+
+	static Type[] Prepend(Type first, Type[] rest)
+	{
+		var all = new Type[rest.Length + 1];
+		all[0] = first;
+		rest.CopyTo(all, 1);
+		return all;
+	}
+}
