@@ -27,3 +27,49 @@ public class StartTests : SceneTest
 		Assert.True(loader == null);
 	}
 }
+
+public class IntroTests : SceneTest
+{
+	[Fact]
+	public void IntroTogglesTheGatesThenContinueClosesThemAndLoadsTheNextScene()
+	{
+		var main = NewMain3();
+		var intro = Camera(2, typeof(ScriptIntros)).GetComponent<ScriptIntros>();
+		Host.Step(1.9f);
+		Assert.False(intro.Porton.bools.ContainsKey("Peteco"));
+		Host.Step(0.2f);
+		Assert.False(intro.Porton.GetBool("Peteco"));
+		Assert.False(intro.estadoPorton);
+
+		intro.cargoIntro1();
+		Assert.True(main.PortonCierra.isPlaying);
+		Assert.False(intro.Porton.GetBool("Abierta"));
+		Assert.True(intro.Porton2.GetBool("PuestaEstado"));
+		Host.Step(3.9f);
+		Assert.Empty(Host.LevelsLoaded);
+		Host.Step(0.2f);
+		Assert.Equal(new[] { 2 }, Host.LevelsLoaded);
+	}
+
+	[Fact]
+	public void ClosingTheGatesIsSilentWithSoundOff()
+	{
+		var main = NewMain3();
+		main.sonido = false;
+		var intro = Camera(2, typeof(ScriptIntros)).GetComponent<ScriptIntros>();
+		intro.cargoIntro1();
+		Assert.False(main.PortonCierra.isPlaying);
+	}
+}
+
+public class OnlineServiceTests : SceneTest
+{
+	[Fact]
+	public void AwakeInitializesAndLogsTheFailedAutoLoginWithoutStopping()
+	{
+		var script = Build("IDnet", null, null, typeof(IDnetScript)).GetComponent<IDnetScript>();
+		Assert.Contains(Host.Logs, l => l.StartsWith("Error: Autologin failed"));
+		Assert.Empty(Host.Errors);
+		Assert.False(Idnet.User.LoggedIn());
+	}
+}
