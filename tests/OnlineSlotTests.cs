@@ -1,0 +1,157 @@
+using System.Linq;
+using Idnet;
+using UnityEngine;
+using Xunit;
+
+public class OnlineSlotTests : SceneTest
+{
+	readonly Main3 main;
+
+	public OnlineSlotTests()
+	{
+		main = NewMain3();
+		main.meFijoGuardado();
+	}
+
+	ScriptInicio Title() => Camera(3, typeof(ScriptInicio)).GetComponent<ScriptInicio>();
+
+	static Main3.UserProgressExampleData Saved()
+	{
+		Main3.UserProgressExampleData saved = null;
+		I.Get<Main3.UserProgressExampleData>("UserProgress", (pair, e) => saved = pair.Value);
+		return saved;
+	}
+
+	void SaveSlot5(int bestLevel)
+	{
+		I.LoginRegister(null);
+		main.jugandoSlot = 5;
+		main.seteoMejorNivel(bestLevel);
+		main.manaPartida5 = 2;
+		main.estrellasGanadasPartida5 = 7;
+		main.guardoDatos();
+	}
+
+	[Fact]
+	public void SignInGreetsThePlayerAndDrawsTheOnlineSlots()
+	{
+		SaveSlot5(3);
+		I.Logout(null);
+		var title = Title();
+		Host.Step(1f);
+		Assert.True(title.loguinIdnet.activeSelf);
+
+		title.muestroLoguin();
+		Host.Step(0.04f);
+		Assert.False(title.loguinIdnet.activeSelf);
+		Assert.Equal("Hi, Player", title.nombreJugador.text);
+		Assert.True(title.deslogueo.activeSelf);
+		Host.Step(3f);
+		Assert.True(main.slot5Ok);
+		Assert.True(title.partida5.activeSelf);
+		Assert.Equal("3", title.NivelP5.text);
+		Assert.Equal("2", title.ManaP5.text);
+		Assert.Equal("7", title.EstrellasP5.text);
+		Assert.True(title.idnetNuevaPartida.activeSelf);
+		Assert.False(title.partida4.activeSelf);
+	}
+
+	[Fact]
+	public void SignOutHidesTheOnlineSlotsAndShowsTheLogin()
+	{
+		var title = Title();
+		title.muestroLoguin();
+		Host.Step(3.1f);
+		title.desloguearme();
+		Assert.False(User.LoggedIn());
+		Assert.True(title.loguinIdnet.activeSelf);
+		Assert.False(title.deslogueo.activeSelf);
+		Assert.False(title.idnetNuevaPartida.activeSelf);
+		Assert.Equal("Hi, ", title.nombreJugador.text);
+	}
+
+	[Fact]
+	public void NewOnlineGamePostsTheSlotAndLoadsTheGameAfterSixSeconds()
+	{
+		var title = Title();
+		title.muestroLoguin();
+		Host.Step(0.1f);
+		title.jugarNuevaPartida4();
+		Assert.Equal(4, main.jugandoSlot);
+		Assert.Equal(1, main.nivelMaxPartida4);
+		var saved = Saved();
+		Assert.Equal("1", saved.APartida4NivelMax);
+		Assert.Equal(" " + string.Concat(Enumerable.Repeat("0|", 61)), saved.APartida4Niveles);
+		Assert.Equal("0", saved.APartida4Mana);
+		Host.Step(5.9f);
+		Assert.Empty(Host.LevelsLoaded);
+		Host.Step(0.2f);
+		Assert.Equal(new[] { 3 }, Host.LevelsLoaded);
+	}
+
+	[Fact]
+	public void OnlineProgressComesBackInTheNextStart()
+	{
+		I.LoginRegister(null);
+		main.jugandoSlot = 6;
+		main.seteoMejorNivel(9);
+		main.nivelesPartida6[4] = 2;
+		main.logrosPartida6[10] = 2;
+		main.UpgradePartida6[13] = 1;
+		main.estrellasGastadasPartida6 = 4;
+		main.estrellasGanadasPartida6 = 15;
+		main.manaPartida6 = 6;
+		main.guardoDatos();
+		Object.Destroy(main.gameObject);
+		Host.Step(0.02f);
+
+		var next = NewMain3();
+		next.meFijoGuardado();
+		Assert.True(next.slot6Ok);
+		Assert.Equal(9, next.nivelMaxPartida6);
+		Assert.Equal(2, next.nivelesPartida6[4]);
+		Assert.Equal(2, next.logrosPartida6[10]);
+		Assert.Equal(1, next.UpgradePartida6[13]);
+		Assert.Equal(4, next.estrellasGastadasPartida6);
+		Assert.Equal(15, next.estrellasGanadasPartida6);
+		Assert.Equal(6, next.manaPartida6);
+		Assert.False(next.slot4Ok);
+	}
+
+	[Fact]
+	public void ContinueAndDeleteAnOnlineSlot()
+	{
+		SaveSlot5(3);
+		var title = Title();
+		Host.Step(3.1f);
+		title.clickJugar();
+		Assert.True(title.partida5.activeSelf);
+
+		title.borroSlot5();
+		Assert.False(main.slot5Ok);
+		Assert.Equal(0, main.manaPartida5);
+		Assert.False(title.partida5.activeSelf);
+		main.meFijoGuardado();
+		Assert.False(main.slot5Ok);
+		Assert.Equal(0, main.nivelMaxPartida5);
+
+		title.SeleccionoPartida6();
+		Assert.Equal(6, main.jugandoSlot);
+		Host.Step(4.1f);
+		Assert.Equal(new[] { 3 }, Host.LevelsLoaded);
+	}
+
+	[Fact]
+	public void SignedOutNothingIsPostedAndTheOnlineSlotsStayHidden()
+	{
+		var title = Title();
+		Host.Step(0.1f);
+		title.jugarNuevaPartida4();
+		title.clickJugar();
+		Assert.False(title.partida4.activeSelf);
+		Assert.False(title.idnetNuevaPartida.activeSelf);
+		I.LoginRegister(null);
+		Assert.Null(Saved());
+		Assert.Empty(Host.Errors);
+	}
+}
