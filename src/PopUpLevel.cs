@@ -134,8 +134,7 @@ public class PopUpLevel : MonoBehaviour {
 
 			nombre_batallas.text = nombreBatallas[0];
 			imagenCambiar.sprite = levelsSplall[0];
-			// Stars come only from local slots 1 to 3; for slots 4 to 6 the stars from the
-			// previously shown level stay on screen.
+			// Stars of local slots 1 to 3 are read here; slots 4 to 6 are read after this switch.
 			switch (main.jugandoSlot) {
 			case 1:
 				segunDatoEstrellas(main.nivelesPartida1[0]);
@@ -434,6 +433,19 @@ public class PopUpLevel : MonoBehaviour {
 				break;
 			}
 			break;
+		}
+		if (pSeleccion >= 1 && pSeleccion <= 20) {
+			switch (main.jugandoSlot) {
+			case 4:
+				segunDatoEstrellas(main.nivelesPartida4[pSeleccion - 1]);
+				break;
+			case 5:
+				segunDatoEstrellas(main.nivelesPartida5[pSeleccion - 1]);
+				break;
+			case 6:
+				segunDatoEstrellas(main.nivelesPartida6[pSeleccion - 1]);
+				break;
+			}
 		}
 		// Runs after every selection so the check marks reflect the current difficulty even when
 		// the level was out of range.

@@ -26,8 +26,10 @@ public abstract class SceneTest
 
 	protected static Main3 NewMain3() => Build("Main3", "Main3", null, typeof(Main3)).GetComponent<Main3>();
 
-	protected static GameObject Camera(int esena, params Type[] components) =>
-		Build("Main Camera", "MainCamera", go => go.GetComponent<NavegarEsena>().esena = esena, Prepend(typeof(NavegarEsena), components));
+	protected static GameObject Camera(int esena, params Type[] components) => Camera(esena, components, null);
+
+	protected static GameObject Camera(int esena, Type[] components, Action<GameObject> setup) =>
+		Build("Main Camera", "MainCamera", go => { go.GetComponent<NavegarEsena>().esena = esena; setup?.Invoke(go); }, Prepend(typeof(NavegarEsena), components));
 
 	static Type[] Prepend(Type first, Type[] rest)
 	{
