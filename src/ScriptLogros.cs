@@ -111,7 +111,7 @@ public class ScriptLogros : MonoBehaviour
                     { logrosSi[5].SetActive(true); logrosNo[5].SetActive(false); mana[5].SetActive(false); }
                     if (main.logrosPartida1[6] > 1)
                     { logrosSi[6].SetActive(true); logrosNo[6].SetActive(false); mana[6].SetActive(false); }
-                    if (main.logrosPartida1[7] == 1)
+                    if (main.logrosPartida1[7] > 1)
                     { logrosSi[7].SetActive(true); logrosNo[7].SetActive(false); mana[7].SetActive(false); }
                     // Counter 8 drives two entries with rising thresholds. A value of 5 unlocks
                     // entry 8 only, and 11 unlocks both 8 and 9.
@@ -171,7 +171,7 @@ public class ScriptLogros : MonoBehaviour
                 { logrosSi[5].SetActive(true); logrosNo[5].SetActive(false); mana[5].SetActive(false); }
                 if (main.logrosPartida2[6] > 1)
                 { logrosSi[6].SetActive(true); logrosNo[6].SetActive(false); mana[6].SetActive(false); }
-                if (main.logrosPartida2[7] == 1)
+                if (main.logrosPartida2[7] > 1)
                 { logrosSi[7].SetActive(true); logrosNo[7].SetActive(false); mana[7].SetActive(false); }
                 if (main.logrosPartida2[8] > 1)
                 { logrosSi[8].SetActive(true); logrosNo[8].SetActive(false); mana[8].SetActive(false); }

@@ -59,8 +59,8 @@ public class ScriptUpgrade : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Runs when the banner arrives: plays the effect, removes it after 2 seconds, and moves the
-	/// banner back to y -15 after the same 2 second delay.
+	/// Runs when the banner arrives: plays the effect, and removes it and the banner after 2
+	/// seconds, as the banner's move back to y -15 starts.
 	/// </summary>
 	void caminoSegunPunto(){
 
@@ -77,6 +77,7 @@ public class ScriptUpgrade : MonoBehaviour {
 	}
 
 	void eliminoParticle(){
+		Destroy (logroMostrar);
 		Destroy (particleLogro);
 	}
 

@@ -54,6 +54,9 @@ namespace UnityEngine
 			Idnet.I.Reset();
 		}
 
+		/// <summary>The objects now in the scene, active or not.</summary>
+		public static GameObject[] Scene => objects.Where(o => o.inScene).ToArray();
+
 		/// <summary>Runs the frames of the given number of seconds.</summary>
 		public static void Step(float seconds)
 		{
