@@ -781,6 +781,11 @@ public class InterfaceGame : MonoBehaviour {
 				}
 				break;
 			}
+			// Without a tutorial to show, the waves start at once, as on every other level.
+			if(!IsInvoking("segun_level_tuto")){
+				main.estadoVentana = 7;
+				gameObject.GetComponent<Level> ().EmpiezoGame ();
+			}
 		}else{
 			// Every other level starts its waves right away and sets estadoVentana to 7.
 			main.estadoVentana = 7;

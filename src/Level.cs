@@ -381,14 +381,14 @@ public class Level : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Same as mandoOrda1, but it refreshes through actualizoDatos instead of actualizoOrda.
+	/// Same as mandoOrda1; only the pending style differs.
 	/// </summary>
 	void mandoOrda3()
 	{
 		main.sonidoOrda ();
 		main.ordaNumero++;
 		ordaVoy++;
-		main.actualizoDatos();
+		main.actualizoOrda();
 		switch (main.dificultad) {
 		case 1:
 			switch (ordaVoy) {
@@ -580,8 +580,8 @@ public class Level : MonoBehaviour {
 		instancias[3].GetComponent<cambiarMensaje2>().Continuo();
 	}
 	/// <summary>
-	/// Pause. Cancels the pending wave and unit sending, freezes the four markers, then cancels the
-	/// wait for the next wave.
+	/// Pause. Cancels the pending wave, unit sending and the wait for the next wave, then freezes
+	/// the four markers, which are gone once their wave is sent.
 	/// </summary>
 	public void paroMandarOrdas()
 	{
@@ -597,17 +597,12 @@ public class Level : MonoBehaviour {
 			break;
 		}
 		CancelInvoke("pepe");
+		CancelInvoke("proxima");
 
 		instancias[0].GetComponent<cambiarMensaje2>().pauseOrda();
 		instancias[1].GetComponent<cambiarMensaje2>().pauseOrda();
 		instancias[2].GetComponent<cambiarMensaje2>().pauseOrda();
 		instancias[3].GetComponent<cambiarMensaje2>().pauseOrda();
-		try
-		{
-			CancelInvoke("proxima");
-		}catch
-		{
-		}
 	}
 	/// <summary>
 	/// Starts from the first entry of ordasMandar.
