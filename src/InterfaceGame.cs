@@ -2986,7 +2986,8 @@ public class InterfaceGame : MonoBehaviour {
 
 	private void Update(){
 		//Este es el ultimo frame de la ultima orda ya puede ser que se le canto el orto al jugador :) 
-		if(ordaNumero == 10){
+		// The tenth wave is counted when it is sent; it is fought once Level has sent its last unit.
+		if(ordaNumero == 10 && !gameObject.GetComponent<Level>().IsInvoking("pepe")){
 
 			if(sabercuantosQuedan() > 0){}else{
 				if(!mue){

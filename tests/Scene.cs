@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -24,7 +25,8 @@ public abstract class SceneTest
 		return go;
 	}
 
-	protected static Main3 NewMain3() => Build("Main3", "Main3", null, typeof(Main3)).GetComponent<Main3>();
+	protected static Main3 NewMain3() => Build("Main3", "Main3", go => go.GetComponent<Main3>().MuereMalo1 = new[] { 1, 2, 3, 4 }
+		.Select(i => new GameObject("MuereMalo" + i).AddComponent<AudioSource>()).ToArray(), typeof(Main3)).GetComponent<Main3>();
 
 	protected static GameObject Camera(int esena, params Type[] components) => Camera(esena, components, null);
 
