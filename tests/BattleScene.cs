@@ -29,7 +29,36 @@ public abstract class BattleTest : SceneTest
 		unit.velocidad = velocidad;
 		unit.camino = name[name.Length - 1] - '0';
 		unit.sangre = Host.Prefab("Sangre");
+		var bar = new GameObject("Bar");
+		bar.transform.parent = go.transform;
+		bar.AddComponent<SpriteRenderer>();
+		unit.barra = bar.AddComponent<barraVida>();
+		unit.barra.character = unit;
+		unit.barra.barraVidaMuestro = Enumerable.Range(0, 37).Select(i => new Sprite { name = "bar" + i }).ToArray();
 		return unit;
+	}
+
+	/// <summary>An archer or mage: its range child shoots these projectiles.</summary>
+	protected static CharactereDistancia Archer(string name, bool malo, int charactere, float vida = 100)
+	{
+		var unit = Unit(name, malo, charactere, vida);
+		var range = new GameObject("Range");
+		range.transform.parent = unit.transform;
+		var shooter = range.AddComponent<CharactereDistancia>();
+		shooter.Malo = malo;
+		shooter.characterEstado = unit;
+		shooter.projectil = Enumerable.Range(0, 4).Select(i =>
+		{
+			var arrow = Host.Prefab(name + "Arrow" + i);
+			arrow.AddComponent<Rigidbody2D>();
+			arrow.AddComponent<Collider2D>();
+			var p = arrow.AddComponent<Projectil>();
+			p.Malo = malo;
+			p.sangre = Host.Prefab("Sangre");
+			p.flechaClaved = Host.Prefab("Stuck");
+			return arrow;
+		}).ToArray();
+		return shooter;
 	}
 
 	protected void Battle(int nivel, Action<Level> waves = null, int slot = 1, int bestLevel = 5, int dificultad = 1)
