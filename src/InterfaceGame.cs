@@ -1184,6 +1184,9 @@ public class InterfaceGame : MonoBehaviour {
 			if(main.manaPartida1 >= 2){
 				main.manaPartida1 -= 2;
 				//se actualiza la plata :) 
+				
+				seteoLogro(7);
+				
 				actualizoDatos();
 				//Manada a recuperar los soldados c: 
 				recuperoSoldadosBuenos();

@@ -16,11 +16,11 @@ public class ScriptGema : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D colision) {
 		if(colision.gameObject.tag=="Buenos"){
 			switch(tipo){
-			case 1:main.seteoLogro(1,1);
+			case 1:main.seteoLogro(0,1);
 				break;
-			case 2:main.seteoLogro(2,1);
+			case 2:main.seteoLogro(1,1);
 				break;
-			case 3:main.seteoLogro(3,1);
+			case 3:main.seteoLogro(2,1);
 				break;
 			case 4:main.seteoLogro(19,1);
 				break;
