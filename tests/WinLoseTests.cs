@@ -43,6 +43,12 @@ public class WinLoseTests : BattleTest
 		Assert.Equal(1f, win.estrella3.transform.localScale.x, 3);
 		Assert.True(win.botonContinuar.activeSelf);
 		Assert.Empty(GameObject.FindGameObjectsWithTag("Enemigo"));
+
+		Host.PressKey(KeyCode.Escape);
+		Host.Step(0.02f);
+		Assert.Equal(5, main.nivelMaxPartida1);
+		Host.Step(6.1f);
+		Assert.Equal(new[] { 9 }, Host.LevelsLoaded);
 	}
 
 	[Theory]
