@@ -9,8 +9,6 @@ public abstract class BattleTest : SceneTest
 	protected InterfaceGame game;
 	protected Level level;
 
-	protected static GameObject[] Objects(string name, int count) => Enumerable.Range(0, count).Select(i => new GameObject(name + i)).ToArray();
-	protected static GameObject[] Named(string name) => Host.Scene.Where(o => o.name == name).ToArray();
 
 	static Transform[] Path(float y) => Enumerable.Range(0, 20).Select(i => { var p = new GameObject("point" + i).transform; p.position = new Vector3(i, y, 0); return p; }).ToArray();
 
@@ -75,10 +73,7 @@ public abstract class BattleTest : SceneTest
 		var message = marker.AddComponent<cambiarMensaje2>();
 		message.imagenMensaje = Enumerable.Range(0, 33).Select(i => new Sprite()).ToArray();
 		message.monedaMostrar = Enumerable.Range(0, 5).Select(i => Host.Prefab("Coins" + i)).ToArray();
-		var banner = Host.Prefab("Banner");
-		banner.AddComponent<SpriteRenderer>();
-		banner.AddComponent<CambiarSprte>().logro = Enumerable.Range(0, 25).Select(i => new Sprite { name = "logro" + i }).ToArray();
-		Host.Prefab("efecto1").AddComponent<AudioSource>();
+		var banner = Banner();
 		var win = Build("PopWIN", null, null, typeof(YouWin));
 		var camera = Camera(nivel + 5, new[] { typeof(InterfaceGame), typeof(Level), typeof(Escape) }, go =>
 		{

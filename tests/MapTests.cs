@@ -14,7 +14,6 @@ public class MapTests : SceneTest
 		main.meFijoGuardado();
 	}
 
-	static Image[] Images(string name, int count) => Enumerable.Range(0, count).Select(i => new GameObject(name + i).AddComponent<Image>()).ToArray();
 
 	protected void Slot(int slot, int bestLevel)
 	{

@@ -25,6 +25,20 @@ public abstract class SceneTest
 		return go;
 	}
 
+	protected static GameObject[] Objects(string name, int count) => Enumerable.Range(0, count).Select(i => new GameObject(name + i)).ToArray();
+	protected static UnityEngine.UI.Image[] Images(string name, int count) => Objects(name, count).Select(o => o.AddComponent<UnityEngine.UI.Image>()).ToArray();
+	protected static GameObject[] Named(string name) => Host.Scene.Where(o => o.name == name).ToArray();
+
+	/// <summary>The achievement banner prefab, with the "efecto1" effect it plays on arrival.</summary>
+	protected static GameObject Banner()
+	{
+		var banner = Host.Prefab("Banner");
+		banner.AddComponent<SpriteRenderer>();
+		banner.AddComponent<CambiarSprte>().logro = Enumerable.Range(0, 25).Select(i => new Sprite { name = "logro" + i }).ToArray();
+		Host.Prefab("efecto1").AddComponent<AudioSource>();
+		return banner;
+	}
+
 	protected static Main3 NewMain3() => Build("Main3", "Main3", go => go.GetComponent<Main3>().MuereMalo1 = new[] { 1, 2, 3, 4 }
 		.Select(i => new GameObject("MuereMalo" + i).AddComponent<AudioSource>()).ToArray(), typeof(Main3)).GetComponent<Main3>();
 

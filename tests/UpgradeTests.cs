@@ -21,21 +21,15 @@ public class UpgradeTests : SceneTest
 		Build("Map", "CarcoMapa", go => go.GetComponent<NavegarEsena>().esena = 2, typeof(NavegarEsena));
 	}
 
-	static GameObject[] Named(string name) => Host.Scene.Where(o => o.name == name).ToArray();
-	static Image[] Images(int count) => Enumerable.Range(0, count).Select(i => new GameObject("image" + i).AddComponent<Image>()).ToArray();
-	static GameObject[] Objects(int count) => Enumerable.Range(0, count).Select(i => new GameObject("object" + i)).ToArray();
 
 	ScriptUpgrade Upgrades()
 	{
-		var banner = Host.Prefab("Banner");
-		banner.AddComponent<SpriteRenderer>();
-		banner.AddComponent<CambiarSprte>().logro = Enumerable.Range(0, 25).Select(i => new Sprite { name = "logro" + i }).ToArray();
-		Host.Prefab("efecto1").AddComponent<AudioSource>();
+		var banner = Banner();
 		return Camera(3, new[] { typeof(ScriptUpgrade), typeof(Escape) }, go =>
 		{
 			var u = go.GetComponent<ScriptUpgrade>();
-			u.heroesSi = Images(12); u.heroesNo = Images(12);
-			u.updateSi = Objects(61); u.updateNo = Objects(61);
+			u.heroesSi = Images("image", 12); u.heroesNo = Images("image", 12);
+			u.updateSi = Objects("object", 61); u.updateNo = Objects("object", 61);
 			u.prefabLogro = banner;
 		}).GetComponent<ScriptUpgrade>();
 	}
@@ -154,7 +148,7 @@ public class UpgradeTests : SceneTest
 		var logros = Camera(3, new[] { typeof(ScriptLogros) }, go =>
 		{
 			var l = go.GetComponent<ScriptLogros>();
-			l.logrosSi = Objects(25); l.logrosNo = Objects(25); l.mana = Objects(25);
+			l.logrosSi = Objects("object", 25); l.logrosNo = Objects("object", 25); l.mana = Objects("object", 25);
 		}).GetComponent<ScriptLogros>();
 		Host.Step(0.02f);
 		Assert.Equal(6, main.estadoVentana);
@@ -190,7 +184,7 @@ public class UpgradeTests : SceneTest
 		var logros = Camera(3, new[] { typeof(ScriptLogros), typeof(Escape) }, go =>
 		{
 			var l = go.GetComponent<ScriptLogros>();
-			l.logrosSi = Objects(25); l.logrosNo = Objects(25); l.mana = Objects(25);
+			l.logrosSi = Objects("object", 25); l.logrosNo = Objects("object", 25); l.mana = Objects("object", 25);
 		}).GetComponent<ScriptLogros>();
 		Host.Step(0.02f);
 		Assert.Equal(6, main.estadoVentana);
