@@ -110,7 +110,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() { Check(); return components.OfType<T>().FirstOrDefault(); }
 		public T[] GetComponents<T>() { Check(); return components.OfType<T>().ToArray(); }
-		public Component GetComponent(Type type) { Check(); return components.FirstOrDefault(type.IsInstanceOfType); }
 
 		public T GetComponentInParent<T>()
 		{
