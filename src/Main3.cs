@@ -2453,6 +2453,7 @@ public class Main3 : MonoBehaviour {
 		tuto1=false;
 		tuto2=false;
 		manaPartida4=0;
+		nivelMaxPartida4=0;
 
 		datoNivelesGuardadoP4 = " ";
 		datoLogrosesGuardadoP4 = " ";
@@ -2489,6 +2490,7 @@ public class Main3 : MonoBehaviour {
 		tuto1=false;
 		tuto2=false;
 		manaPartida5=0;
+		nivelMaxPartida5=0;
 
 		datoNivelesGuardadoP5 = " ";
 		datoLogrosesGuardadoP5 = " ";
@@ -2524,6 +2526,7 @@ public class Main3 : MonoBehaviour {
 		tuto1=false;
 		tuto2=false;
 		manaPartida6=0;
+		nivelMaxPartida6=0;
 
 		datoNivelesGuardadoP6 = " ";
 		datoLogrosesGuardadoP6 = " ";

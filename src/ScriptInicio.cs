@@ -109,6 +109,8 @@ public class ScriptInicio : MonoBehaviour {
 			loguinIdnet.SetActive (false);
 			nombreJugador.text = "Hi, " + Idnet.User.Current.Nickname;
 			deslogueo.SetActive (true);
+			// This sign-in counts as handled, so Update empties slots 4 to 6 at sign-out.
+			numero = 2;
 		}
 	}
 	
@@ -385,7 +387,7 @@ public class ScriptInicio : MonoBehaviour {
 
 	/// <summary>
 	/// Online slots clear the remote record and reset the default values before the local copy is
-	/// reset, so the redraw sees an empty slot.
+	/// reset, so the redraw sees an empty slot and muestroDatosP4 shows its new-game button.
 	/// </summary>
 	public void borroSlot4(){
 		main.sonidoClic ();
@@ -394,6 +396,7 @@ public class ScriptInicio : MonoBehaviour {
 
 		main.reseteoP4();
 		saberSlot();
+		muestroDatosP4 ();
 	}
 
 	public void borroSlot5(){
@@ -404,6 +407,7 @@ public class ScriptInicio : MonoBehaviour {
 
 		main.reseteoP5();
 		saberSlot();
+		muestroDatosP5 ();
 	}
 
 	public void borroSlot6(){
@@ -413,6 +417,7 @@ public class ScriptInicio : MonoBehaviour {
 
 		main.reseteoP6();
 		saberSlot();
+		muestroDatosP6 ();
 	}
 
 
@@ -587,8 +592,15 @@ public class ScriptInicio : MonoBehaviour {
 
 
 		// Checked every frame because login and logout complete outside this script; numero
-		// returns to 1 while signed out so the next sign-in is handled once.
+		// returns to 1 while signed out so the next sign-in is handled once. The first signed-out
+		// frame after a sign-in empties slots 4 to 6, so the next player sees only their own; the
+		// service counts nobody as signed in by then, so the resets post nothing.
 		if (Idnet.User.LoggedIn() == false) {
+			if (numero == 2) {
+				main.reseteoP4 ();
+				main.reseteoP5 ();
+				main.reseteoP6 ();
+			}
 			numero = 1;
 			logueados = false;
 			idnetNuevaPartida.SetActive (false);

@@ -13,7 +13,12 @@ public class OnlineSlotTests : SceneTest
 		main.meFijoGuardado();
 	}
 
-	ScriptInicio Title() => Camera(3, typeof(ScriptInicio)).GetComponent<ScriptInicio>();
+	/// <summary>The title screen, its online new-game buttons hidden until a slot list draws them.</summary>
+	ScriptInicio Title() => Camera(3, new[] { typeof(ScriptInicio) }, go =>
+	{
+		var title = go.GetComponent<ScriptInicio>();
+		foreach (var button in new[] { title.idnetNuevaPartida, title.idnetNuevaPartida2, title.idnetNuevaPartida3 }) button.SetActive(false);
+	}).GetComponent<ScriptInicio>();
 
 	static Main3.UserProgressExampleData Saved()
 	{
@@ -131,6 +136,7 @@ public class OnlineSlotTests : SceneTest
 		Assert.False(main.slot5Ok);
 		Assert.Equal(0, main.manaPartida5);
 		Assert.False(title.partida5.activeSelf);
+		Assert.True(title.idnetNuevaPartida2.activeSelf);
 		main.meFijoGuardado();
 		Assert.False(main.slot5Ok);
 		Assert.Equal(0, main.nivelMaxPartida5);
@@ -139,6 +145,49 @@ public class OnlineSlotTests : SceneTest
 		Assert.Equal(6, main.jugandoSlot);
 		Host.Step(4.1f);
 		Assert.Equal(new[] { 3 }, Host.LevelsLoaded);
+	}
+
+	[Fact]
+	public void SignOutEmptiesTheOnlineSlotsAndPostsNothing()
+	{
+		SaveSlot5(3);
+		var title = Title();
+		Host.Step(6.1f);
+		title.clickJugar();
+		Assert.True(title.partida5.activeSelf);
+
+		title.desloguearme();
+		Host.Step(0.02f);
+		title.clickJugar();
+		Assert.False(title.partida5.activeSelf);
+		Assert.Equal(0, main.nivelMaxPartida5);
+		Assert.Equal(0, main.manaPartida5);
+		Assert.Equal(0, main.estrellasGanadasPartida5);
+		I.LoginRegister(null);
+		Main3.UserProgressExampleData2 kept = null;
+		I.Get<Main3.UserProgressExampleData2>("UserProgress2", (pair, e) => kept = pair.Value);
+		Assert.Equal("3", kept.APartida5NivelMax);
+	}
+
+	[Fact]
+	public void TheNextPlayerToSignInSeesOnlyTheirOwnSlots()
+	{
+		SaveSlot5(3);
+		var title = Title();
+		Host.Step(6.1f);
+		title.desloguearme();
+		Host.Step(0.02f);
+
+		I.LocalNickname = "Other";
+		title.muestroLoguin();
+		Host.Step(3.1f);
+		Assert.False(title.partida5.activeSelf);
+		Assert.True(title.idnetNuevaPartida2.activeSelf);
+		title.jugarNuevaPartida5();
+		Main3.UserProgressExampleData2 posted = null;
+		I.Get<Main3.UserProgressExampleData2>("UserProgress2", (pair, e) => posted = pair.Value);
+		Assert.Equal("1", posted.APartida5NivelMax);
+		Assert.Equal("0", posted.APartida5EstrellasGanadas);
 	}
 
 	[Fact]
