@@ -116,6 +116,8 @@ public class InterfaceGame : MonoBehaviour {
 	//si esta en pause le dice que puede parar
 	public bool Pause;
 	private bool mue;
+	//la pausa corto los characteres de la orda que se estaban mandando
+	private bool ordaCortada;
 
 	/// <summary>
 	/// Main3 es la clase principal
@@ -2989,8 +2991,9 @@ public class InterfaceGame : MonoBehaviour {
 
 	private void Update(){
 		//Este es el ultimo frame de la ultima orda ya puede ser que se le canto el orto al jugador :) 
-		// The tenth wave is counted when it is sent; it is fought once Level has sent its last unit.
-		if(ordaNumero == 10 && !gameObject.GetComponent<Level>().IsInvoking("pepe")){
+		// The tenth wave is counted when it is sent; it is fought once Level has sent its last unit,
+		// and a pause that cut its sending holds the win until the rest has come.
+		if(ordaNumero == 10 && !gameObject.GetComponent<Level>().IsInvoking("pepe") && !Pause){
 
 			if(sabercuantosQuedan() > 0){}else{
 				if(!mue){
@@ -3286,6 +3289,7 @@ public class InterfaceGame : MonoBehaviour {
 	public void sacoOpciones(){
 		SacoPause();
 		main.sonidoClic();
+		main.estadoVentana = 7;
 		iTween.MoveTo(PopOptions, iTween.Hash("y", -20f,
 		                                      "easeType", "easeInOutExpo",
 		                                      "delay", .1));
@@ -3305,6 +3309,12 @@ public class InterfaceGame : MonoBehaviour {
 		PopPausado.SetActive(true);
 		animacionPopPause.SetBool("Muestro", true);
 
+		// A pause over a pause (the options while paused) keeps what the first one saved.
+		if(Pause){
+			return;
+		}
+		Pause = true;
+		ordaCortada = gameObject.GetComponent<Level>().IsInvoking("pepe");
 		try{
 			gameObject.GetComponent<Level>().paroMandarOrdas();
 		}catch{}
@@ -3345,10 +3355,11 @@ public class InterfaceGame : MonoBehaviour {
 		animacionPopPause.SetBool("Muestro", false);
 
 		sacoPau();
+		Pause = false;
 		try{
-			// Waves are resumed only while ordaNumero is below 10. Unpausing after the last wave
-			// must not restart sending waves.
-			if(ordaNumero <10){
+			// Waves are resumed only while ordaNumero is below 10, or while the pause cut the
+			// tenth wave's sending. Unpausing after the last wave must not restart sending waves.
+			if(ordaNumero <10 || ordaCortada){
 				gameObject.GetComponent<Level>().ContinuoMandarOrdas();
 			}
 		}catch{

@@ -28,7 +28,7 @@ public class cambiarMensaje2 : MonoBehaviour {
 		main = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<Level> ();
 	}
 	void OnMouseUp() {
-		if (main.main.main.pausa == true) {
+		if (main.main.Pause == true) {
 		} else {
 			// Values outside 1 to 5 pay nothing, but sounds, refresh and removal still run.
 			switch (plataMeregreza) {

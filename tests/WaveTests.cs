@@ -145,6 +145,48 @@ public class WaveTests : BattleTest
 	}
 
 	[Fact]
+	public void ClicksOnTheWaveMarkersAreIgnoredWhilePaused()
+	{
+		Unit("Malo1_1", true, 1);
+		Battle(4, l => l.facil1 = new[] { 1 });
+		Started();
+		game.MuestroPause();
+		Named("Marker(Clone)")[0].SendMessage("OnMouseUp");
+		Host.Step(5f);
+		Assert.Equal(3000, game.plataTengo);
+		Assert.Equal(0, game.ordaNumero);
+		Assert.Equal(4, Named("Marker(Clone)").Length);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("Enemigo"));
+	}
+
+	[Fact]
+	public void TheBackKeyOverAPauseThenClosingTheOptionsResumesTheUnitsAndTheBackKeyOpensThemAgain()
+	{
+		Unit("Malo1_1", true, 1);
+		Battle(4, l => l.facil1 = new[] { 1 });
+		Started();
+		Host.Step(36.1f);
+		var enemy = GameObject.FindGameObjectsWithTag("Enemigo").Single().GetComponent<CharacterEstado>();
+		Assert.Equal(2, enemy.estadof);
+
+		game.MuestroPause();
+		Host.PressKey(KeyCode.Escape);
+		Host.Step(0.02f);
+		Assert.Equal(8, main.estadoVentana);
+		game.sacoOpciones();
+		Assert.Equal(2, enemy.estadof);
+		Assert.Equal(7, main.estadoVentana);
+		var x = enemy.transform.position.x;
+		Host.Step(1f);
+		Assert.True(enemy.transform.position.x < x);
+
+		Host.PressKey(KeyCode.Escape);
+		Host.Step(6.1f);
+		Assert.Equal(8, main.estadoVentana);
+		Assert.Empty(Host.LevelsLoaded);
+	}
+
+	[Fact]
 	public void OptionsBackToTheMapAndRestart()
 	{
 		Battle(4);

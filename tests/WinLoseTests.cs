@@ -5,10 +5,10 @@ using Xunit;
 
 public class WinLoseTests : BattleTest
 {
-	void TenWaves(int slot = 1, int dificultad = 3)
+	void TenWaves(int slot = 1, int dificultad = 3, int lastWaveUnits = 1)
 	{
 		Unit("Malo1_1", true, 1, vida: 50);
-		Battle(4, l => l.facil10 = l.mediano10 = l.dificil10 = new[] { 1 }, slot: slot, bestLevel: 4, dificultad: dificultad);
+		Battle(4, l => l.facil10 = l.mediano10 = l.dificil10 = Enumerable.Repeat(1, lastWaveUnits).ToArray(), slot: slot, bestLevel: 4, dificultad: dificultad);
 		Started();
 		for (int wave = 1; wave < 10; wave++)
 		{
@@ -49,6 +49,25 @@ public class WinLoseTests : BattleTest
 		Assert.Equal(5, main.nivelMaxPartida1);
 		Host.Step(6.1f);
 		Assert.Equal(new[] { 9 }, Host.LevelsLoaded);
+	}
+
+	[Fact]
+	public void APauseInTheTenthWaveStillSendsTheRestOfIt()
+	{
+		TenWaves(lastWaveUnits: 3);
+		Host.Step(2.1f);
+		game.MuestroPause();
+		GameObject.FindGameObjectsWithTag("Enemigo").Single().GetComponent<CharacterEstado>().vida = 0;
+		Host.Step(10f);
+		Assert.NotEqual(9, main.estadoVentana);
+
+		game.SacoPause();
+		Host.Step(2.1f);
+		var rest = GameObject.FindGameObjectsWithTag("Enemigo");
+		Assert.Equal(2, rest.Length);
+		foreach (var enemy in rest) enemy.GetComponent<CharacterEstado>().vida = 0;
+		Host.Step(3.1f);
+		Assert.Equal(9, main.estadoVentana);
 	}
 
 	[Theory]
