@@ -115,7 +115,7 @@ public class CharacterEstado : MonoBehaviour
     }
 
     /// <summary>
-    /// Applies the saved upgrades of the active save slot (jugandoSlot 1..3) to a hero. Each save
+    /// Applies the saved upgrades of the active save slot (jugandoSlot 1..6) to a hero. Each save
     /// array holds five tiers of twelve flags, so the flag for hero Charactere at tier t is at
     /// index (Charactere - 1) + 12 * t. Example: Charactere 3 reads indices 2, 14, 26, 38 and 50.
     /// </summary>
@@ -125,8 +125,8 @@ public class CharacterEstado : MonoBehaviour
         // times, so 100 health becomes 323.
         switch(Charactere){
             case 1:
-                // Only slots 1, 2 and 3 are handled. Any other slot value, or a Charactere outside
-                // 1..12, leaves the base stats unchanged.
+                // Slots 1, 2 and 3 are handled here and slots 4 to 6 after this switch. Any other
+                // slot value, or a Charactere outside 1..12, leaves the base stats unchanged.
                 switch(main.main.jugandoSlot){ //guerrero
                     case 1:
                         // For Charactere 1, no tier changes levelCharacter, so it keeps its
@@ -818,6 +818,33 @@ public class CharacterEstado : MonoBehaviour
                     break;
                 }
             break;
+        }
+        // Online slots 4 to 6 read their own arrays as the blocks above read slots 1 to 3: every
+        // hero but the warrior (Charactere 1) levels up at tiers 0, 2 and 4.
+        int[] upgrade = null;
+        switch(main.main.jugandoSlot){
+            case 4: upgrade = main.main.UpgradePartida4; break;
+            case 5: upgrade = main.main.UpgradePartida5; break;
+            case 6: upgrade = main.main.UpgradePartida6; break;
+        }
+        if(upgrade != null && Charactere >= 1 && Charactere <= 12){
+            int i = Charactere - 1;
+            if(upgrade[i]==1){
+                fuerzaGolpe = fuerzaGolpe * 1.25f;
+                if(Charactere > 1) levelCharacter=2;
+            } if(upgrade[i + 12]==1){
+                velocidad = velocidad * 1.15f;
+            } if(upgrade[i + 24]==1){
+                if(Charactere > 1) levelCharacter=3;
+                fuerzaGolpe = fuerzaGolpe * 1.25f;
+            } if(upgrade[i + 36]==1){
+                vida = vida * 1.9f;
+            } if(upgrade[i + 48]==1){
+                if(Charactere > 1) levelCharacter=4;
+                velocidad = velocidad * 1.1f;
+                fuerzaGolpe = fuerzaGolpe * 1.25f;
+                vida = vida * 1.7f;
+            }
         }
     }
 

@@ -61,10 +61,7 @@ public class CharactereDistancia : MonoBehaviour {
 							if (Malo) {
 								contador = 0;
 								gameObject.GetComponentInParent<CharacterEstado>().sonidoFlechaso();
-								Instantiate (projectil [0], transform.position, Quaternion.identity);
-								// This writes to the prefab asset, not to the clone just made, so
-								// the clone keeps whatever dat the prefab held before this shot.
-								projectil [0].GetComponent<Projectil> ().dat = upgrade;
+								(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 							} else {
 								gameObject.GetComponentInParent<CharacterEstado>().sonidoFlechaso();
 								// Distance is target x minus own x, so a target on the left or at
@@ -75,8 +72,7 @@ public class CharactereDistancia : MonoBehaviour {
 								// Bands: above 6 uses prefab 0, 4 to 6 prefab 1, 2 to 4 prefab 2,
 								// 0 to 2 prefab 3. For example, 5.5 picks prefab 1.
 								if (cosas > 6) {
-									Instantiate (projectil [0], transform.position, Quaternion.identity);
-									projectil [0].GetComponent<Projectil> ().dat = upgrade;
+									(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									// tipo is sent to envioFlecha on the next trigger contact, so
 									// it reflects the previous shot's range, not the current one.
@@ -84,23 +80,19 @@ public class CharactereDistancia : MonoBehaviour {
  
 								} else if (cosas <= 6 && cosas > 4) {
  
-									Instantiate (projectil [1], transform.position, Quaternion.identity);
-									projectil [1].GetComponent<Projectil> ().dat = upgrade;
+									(Instantiate (projectil [1], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									tipo=4;
 								} else if (cosas <= 4 && cosas > 2) {
  
-									Instantiate (projectil [2], transform.position, Quaternion.identity);
-									projectil [2].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [2], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=4;
 								} else if (cosas <= 2 && cosas > 1) {
  
-									Instantiate (projectil [3], transform.position, Quaternion.identity);
-									projectil [3].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=3;
 								} else if (cosas <= 1 && cosas > 0) {
-									Instantiate (projectil [3], transform.position, Quaternion.identity);
-									projectil [3].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=0;
 								}
 							}									
@@ -126,36 +118,30 @@ public class CharactereDistancia : MonoBehaviour {
 							if (Malo) {
 								contador = 0;
 								gameObject.GetComponentInParent<CharacterEstado>().sonidoFlechaso();
-								Instantiate (projectil [0], transform.position, Quaternion.identity);
-								projectil [0].GetComponent<Projectil> ().dat = upgrade;
+								(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 							} else {
 								gameObject.GetComponentInParent<CharacterEstado>().sonidoFlechaso();
 								float cosas = projectilCordenada.transform.position.x - gameObject.GetComponentInParent<Transform> ().position.x;
 								contador = 0;
 								if (cosas > 6) {
-									Instantiate (projectil [0], transform.position, Quaternion.identity);
-									projectil [0].GetComponent<Projectil> ().dat = upgrade;
+									(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo = 4;
 									
 								} else if (cosas <= 6 && cosas > 4) {
 									
-									Instantiate (projectil [1], transform.position, Quaternion.identity);
-									projectil [1].GetComponent<Projectil> ().dat = upgrade;
+									(Instantiate (projectil [1], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									
 									tipo=4;
 								} else if (cosas <= 4 && cosas > 2) {
 									
-									Instantiate (projectil [2], transform.position, Quaternion.identity);
-									projectil [2].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [2], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=4;
 								} else if (cosas <= 2 && cosas > 1) {
 									
-									Instantiate (projectil [3], transform.position, Quaternion.identity);
-									projectil [3].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=3;
 								} else if (cosas <= 1 && cosas > 0) {
-									Instantiate (projectil [3], transform.position, Quaternion.identity);
-									projectil [3].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=0;
 								}
 							}
@@ -183,37 +169,31 @@ public class CharactereDistancia : MonoBehaviour {
 							if (Malo) {
 								contador = 0;
 								gameObject.GetComponentInParent<CharacterEstado>().sonidoFlechaso();
-								Instantiate (projectil [0], transform.position, Quaternion.identity);
-								projectil [0].GetComponent<Projectil> ().dat = upgrade;
+								(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 							} else {
 								gameObject.GetComponentInParent<CharacterEstado>().sonidoFlechaso();
 								float cosas = projectilCordenada.transform.position.x - gameObject.GetComponentInParent<Transform> ().position.x;
 								contador = 0;
 								if (cosas > 6) {
-									Instantiate (projectil [0], transform.position, Quaternion.identity);
-									projectil [0].GetComponent<Projectil> ().dat = upgrade;
+									(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									tipo = 4;
  
 								} else if (cosas <= 6 && cosas > 4) {
  
-									Instantiate (projectil [1], transform.position, Quaternion.identity);
-									projectil [1].GetComponent<Projectil> ().dat = upgrade;
+									(Instantiate (projectil [1], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									tipo=4;
 								} else if (cosas <= 4 && cosas > 2) {
  
-									Instantiate (projectil [2], transform.position, Quaternion.identity);
-									projectil [2].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [2], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=4;
 								} else if (cosas <= 2 && cosas > 1) {
  
-									Instantiate (projectil [3], transform.position, Quaternion.identity);
-									projectil [3].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=3;
 								} else if (cosas <= 1 && cosas > 0) {
-									Instantiate (projectil [3], transform.position, Quaternion.identity);
-									projectil [3].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=0;
 								}
 							}
@@ -239,37 +219,31 @@ public class CharactereDistancia : MonoBehaviour {
 							if (Malo) {
 								contador = 0;
 								gameObject.GetComponentInParent<CharacterEstado>().sonidoFlechaso();
-								Instantiate (projectil [0], transform.position, Quaternion.identity);
-								projectil [0].GetComponent<Projectil> ().dat = upgrade;
+								(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 							} else {
 								gameObject.GetComponentInParent<CharacterEstado>().sonidoFlechaso();
 								float cosas = projectilCordenada.transform.position.x - gameObject.GetComponentInParent<Transform> ().position.x;
 								contador = 0;
 								if (cosas > 6) {
-									Instantiate (projectil [0], transform.position, Quaternion.identity);
-									projectil [0].GetComponent<Projectil> ().dat = upgrade;
+									(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									tipo = 4;
  
 								} else if (cosas <= 6 && cosas > 4) {
  
-									Instantiate (projectil [1], transform.position, Quaternion.identity);
-									projectil [1].GetComponent<Projectil> ().dat = upgrade;
+									(Instantiate (projectil [1], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									tipo=4;
 								} else if (cosas <= 4 && cosas > 2) {
 									
-									Instantiate (projectil [2], transform.position, Quaternion.identity);
-									projectil [2].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [2], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=4;
 								} else if (cosas <= 2 && cosas > 1) {
 									
-									Instantiate (projectil [3], transform.position, Quaternion.identity);
-									projectil [3].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=3;
 								} else if (cosas <= 1 && cosas > 0) {
-									Instantiate (projectil [3], transform.position, Quaternion.identity);
-									projectil [3].GetComponent<Projectil> ().dat=upgrade;
+									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=0;
 								}
 							}

@@ -1012,6 +1012,8 @@ public class InterfaceGame : MonoBehaviour {
 		if(rayoCargado == 0){
 			rayoCargado =1;
 			Rayo = Resources.Load("Rayo") as GameObject;
+			// A target that died or reached the end during the wait is skipped, as in the else branch.
+			try{
 			//Mando rayo sobre el personaje
 			Instantiate(Rayo, new Vector3(malosRayo[contador_rayo].transform.position.x, malosRayo[contador_rayo].transform.position.y, 60), Quaternion.Euler(new Vector3(-80,-20,10)));
 			//le saco la vida que tendria que sacarle un rayo :)
@@ -1021,6 +1023,7 @@ public class InterfaceGame : MonoBehaviour {
 			if(malosRayo[contador_rayo].GetComponent<CharacterEstado>().vida <= 0){
 				malosRayo[contador_rayo].GetComponent<CharacterEstado>().muere();
 			}
+			}catch{}
 			//Si todavia puedo recorrer el array con malosRayo sigo sino freno de mandar rayos 
 			if(contador_rayo == malosRayo.Length){
 				contador_rayo = 0;
@@ -1147,11 +1150,13 @@ public class InterfaceGame : MonoBehaviour {
 			recuperoCargado =1;
 			Recupero = Resources.Load("Recupero") as GameObject;
 			
+			try{
 			Instantiate(Recupero, new Vector3(BuenoRecupero[contador_recupero].transform.position.x, BuenoRecupero[contador_recupero].transform.position.y, 60), Quaternion.identity);
 			// Healing sets life straight back to tendriaQueTenerVida instead of adding a fixed
 			// amount.
 			BuenoRecupero[contador_recupero].GetComponent<CharacterEstado>().vida = BuenoRecupero[contador_recupero].GetComponent<CharacterEstado>().tendriaQueTenerVida;
 			BuenoRecupero[contador_recupero].GetComponent<CharacterEstado>().actualizoBarra();
+			}catch{}
 			
 			if(contador_recupero == BuenoRecupero.Length){
 				contador_recupero = 0;
@@ -1287,6 +1292,7 @@ public class InterfaceGame : MonoBehaviour {
 
 			// The fire effect is shifted 2.5 right and 0.85 down from the enemy. Each fire hit
 			// takes 400 life, and hits come 0.6 seconds apart.
+			try{
 			Instantiate(Fuego, new Vector3(malosFuego[contador_Fuego].transform.position.x + 2.5f, malosFuego[contador_Fuego].transform.position.y - 0.85f, 60), Quaternion.identity);
 			
 			malosFuego[contador_Fuego].GetComponent<CharacterEstado>().vida -= 400;
@@ -1294,6 +1300,7 @@ public class InterfaceGame : MonoBehaviour {
 			if(malosFuego[contador_Fuego].GetComponent<CharacterEstado>().vida <= 0){
 				malosFuego[contador_Fuego].GetComponent<CharacterEstado>().muere();
 			}
+			}catch{}
 			
 			if(contador_Fuego == malosFuego.Length){
 				contador_Fuego = 0;
@@ -1501,7 +1508,6 @@ public class InterfaceGame : MonoBehaviour {
 			if(main.manaPartida1 >= 3){
 				main.manaPartida1 -= 3;
 				//se actualiza la plata :) 
-				main.guardoDatos();
 				actualizoDatos();
 				//PIEDRAS AGREGA DESDE EL MEDIO
 				Instantiate(Resources.Load("piedra1"), Camino1[0].position, Quaternion.identity);
@@ -1521,7 +1527,6 @@ public class InterfaceGame : MonoBehaviour {
 			if(main.manaPartida2 >= 3){
 				main.manaPartida2 -= 3;
 				//se actualiza la plata :) 
-				main.guardoDatos();
 				actualizoDatos();
 				//PIEDRAS AGREGA DESDE EL MEDIO
 				Instantiate(Resources.Load("piedra1"), Camino1[0].position, Quaternion.identity);
@@ -1539,7 +1544,6 @@ public class InterfaceGame : MonoBehaviour {
 			if(main.manaPartida3 >= 3){
 				main.manaPartida3 -= 3;
 				//se actualiza la plata :) 
-				main.guardoDatos();
 				actualizoDatos();
 				//PIEDRAS AGREGA DESDE EL MEDIO
 				Instantiate(Resources.Load("piedra1"), Camino1[0].position, Quaternion.identity);
@@ -1557,7 +1561,6 @@ public class InterfaceGame : MonoBehaviour {
 			if(main.manaPartida4 >= 3){
 				main.manaPartida4 -= 3;
 				//se actualiza la plata :) 
-				main.guardoDatos();
 				actualizoDatos();
 				//PIEDRAS AGREGA DESDE EL MEDIO
 				Instantiate(Resources.Load("piedra1"), Camino1[0].position, Quaternion.identity);
@@ -1575,7 +1578,6 @@ public class InterfaceGame : MonoBehaviour {
 			if(main.manaPartida5 >= 3){
 				main.manaPartida5 -= 3;
 				//se actualiza la plata :) 
-				main.guardoDatos();
 				actualizoDatos();
 				//PIEDRAS AGREGA DESDE EL MEDIO
 				Instantiate(Resources.Load("piedra1"), Camino1[0].position, Quaternion.identity);
@@ -1593,7 +1595,6 @@ public class InterfaceGame : MonoBehaviour {
 			if(main.manaPartida6 >= 3){
 				main.manaPartida6 -= 3;
 				//se actualiza la plata :) 
-				main.guardoDatos();
 				actualizoDatos();
 				//PIEDRAS AGREGA DESDE EL MEDIO
 				Instantiate(Resources.Load("piedra1"), Camino1[0].position, Quaternion.identity);

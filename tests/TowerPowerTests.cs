@@ -206,7 +206,6 @@ public class TowerPowerTests : BattleTest
 		main.manaPartida1 = 3;
 		Power(4).OnClik();
 		Assert.Equal(0, main.manaPartida1);
-		Assert.Equal("0", PlayerPrefs.GetString("APartida1Mana"));
 		var piedra = Named("piedra1(Clone)").Single();
 		Host.Step(2f);
 		Assert.True(piedra.GetComponent<AudioSource>().isPlaying);
@@ -215,6 +214,44 @@ public class TowerPowerTests : BattleTest
 		var enemy = Named("Malo1_1(Clone)").Single();
 		piedra.SendMessage("OnTriggerEnter2D", enemy.GetComponent<Collider2D>());
 		Assert.Equal(20f, enemy.GetComponent<CharacterEstado>().vida);
+	}
+
+	[Theory]
+	[InlineData(2, "Fuego")]
+	[InlineData(3, "Rayo")]
+	public void AFirstTargetGoneDuringTheWaitLeavesTheOthersHit(int tipo, string effect)
+	{
+		Unit("Malo1_1", true, 1, vida: 500, velocidad: 0.1f);
+		Host.Prefab(effect).AddComponent<AudioSource>();
+		Battle(4);
+		Started();
+		main.manaPartida1 = 3;
+		game.mandoCharacterMalo(1);
+		game.mandoCharacterMalo(1);
+		var enemies = GameObject.FindGameObjectsWithTag("Enemigo");
+		Power(tipo).OnClik();
+		Object.Destroy(enemies[0]);
+		Host.Step(2f);
+		Assert.Equal(100f, enemies[1].GetComponent<CharacterEstado>().vida);
+		Assert.Empty(Host.Errors);
+	}
+
+	[Fact]
+	public void TheRockRainSavesNothingInTheMiddleOfALevel()
+	{
+		Unit("Malo1_1", true, 1, vida: 500);
+		Host.Prefab("Rayo").AddComponent<AudioSource>();
+		Battle(4);
+		Started();
+		main.manaPartida1 = 6;
+		Power(4).OnClik();
+		Host.Step(4.5f);
+		game.mandoCharacterMalo(1);
+		Power(3).OnClik();
+		Assert.Equal(0, main.manaPartida1);
+		Host.Step(3f);
+		Assert.Equal(0, main.manaPartida1);
+		Assert.Equal("0", PlayerPrefs.GetString("APartida1Mana"));
 	}
 
 	[Fact]

@@ -88,6 +88,25 @@ public class UnitTests : BattleTest
 	}
 
 	[Fact]
+	public void OnlineSlotsUpgradeTheirUnitsFromTheirOwnUpgrades()
+	{
+		Unit("Guerrero1", false, 1, fuerza: 30, velocidad: 4);
+		Archer("Arkero1", false, 6);
+		Battle(4, slot: 4);
+		main.UpgradePartida4[0] = 1;
+		main.UpgradePartida4[12] = 1;
+		main.UpgradePartida4[5] = 1;
+		Started();
+		game.AgregoCharacter1();
+		game.AgregoCharacter2();
+		Host.Step(0.02f);
+		var warrior = Named("Guerrero1(Clone)").Single().GetComponent<CharacterEstado>();
+		Assert.Equal(37.5f, warrior.fuerzaGolpe, 3);
+		Assert.Equal(4.6f, warrior.velocidad, 3);
+		Assert.Equal(2, Named("Arkero1(Clone)").Single().GetComponentInChildren().upgrade);
+	}
+
+	[Fact]
 	public void MeleeStopsBothAndEachLosesTheOthersStrengthAtTheFightsPace()
 	{
 		Unit("Guerrero1", false, 1, vida: 100, fuerza: 30);
@@ -119,12 +138,13 @@ public class UnitTests : BattleTest
 		Assert.True(friend.transform.position.x > stopped);
 	}
 
-	[Fact]
-	public void ArchersPickATargetInRangeAndTheirArrowsHurtIt()
+	/// <summary>An archer of lane 1 (slot 1, <paramref name="upgrades"/> bought) that has seen an enemy of its lane come in range.</summary>
+	(CharactereDistancia shooter, GameObject enemy) ArcherAiming(params int[] upgrades)
 	{
-		var archer = Archer("Arkero1", false, 6);
+		Archer("Arkero1", false, 6);
 		Unit("Malo1_1", true, 1, vida: 100, velocidad: 0.5f);
 		Battle(4);
+		foreach (var upgrade in upgrades) main.UpgradePartida1[upgrade] = 1;
 		Started();
 		game.AgregoCharacter2();
 		game.mandoCharacterMalo(1);
@@ -132,6 +152,13 @@ public class UnitTests : BattleTest
 		var enemy = Named("Malo1_1(Clone)").Single();
 		Host.Step(0.5f);
 		Touch(shooter.gameObject, enemy, "OnTriggerStay2D");
+		return (shooter, enemy);
+	}
+
+	[Fact]
+	public void ArchersPickATargetInRangeAndTheirArrowsHurtIt()
+	{
+		var (shooter, enemy) = ArcherAiming();
 		var unit = shooter.characterEstado;
 		Assert.True(shooter.atacando);
 		Assert.Equal(4, unit.estadof);
@@ -149,6 +176,15 @@ public class UnitTests : BattleTest
 		Touch(Build("Eliminador", null, null, typeof(ELIMINADOR)), spent, "OnTriggerStay2D");
 		Host.Step(0.02f);
 		Assert.True(spent == null);
+	}
+
+	[Fact]
+	public void AnUpgradedArchersArrowsCarryItsLevelFromTheFirst()
+	{
+		var (_, enemy) = ArcherAiming(5);
+		Host.Step(1.1f);
+		Touch(Host.Scene.Single(o => o.name.StartsWith("Arkero1Arrow")), enemy, "OnTriggerStay2D");
+		Assert.Equal(100f - 42f, enemy.GetComponent<CharacterEstado>().vida, 3);
 	}
 
 	[Fact]
