@@ -20,12 +20,7 @@ public class OnlineSlotTests : SceneTest
 		foreach (var button in new[] { title.idnetNuevaPartida, title.idnetNuevaPartida2, title.idnetNuevaPartida3 }) button.SetActive(false);
 	}).GetComponent<ScriptInicio>();
 
-	static Main3.UserProgressExampleData Saved()
-	{
-		Main3.UserProgressExampleData saved = null;
-		I.Get<Main3.UserProgressExampleData>("UserProgress", (pair, e) => saved = pair.Value);
-		return saved;
-	}
+	static Main3.UserProgressExampleData Saved() => Saved<Main3.UserProgressExampleData>("UserProgress");
 
 	void SaveSlot5(int bestLevel)
 	{
@@ -164,9 +159,7 @@ public class OnlineSlotTests : SceneTest
 		Assert.Equal(0, main.manaPartida5);
 		Assert.Equal(0, main.estrellasGanadasPartida5);
 		I.LoginRegister(null);
-		Main3.UserProgressExampleData2 kept = null;
-		I.Get<Main3.UserProgressExampleData2>("UserProgress2", (pair, e) => kept = pair.Value);
-		Assert.Equal("3", kept.APartida5NivelMax);
+		Assert.Equal("3", Saved<Main3.UserProgressExampleData2>("UserProgress2").APartida5NivelMax);
 	}
 
 	[Fact]
@@ -184,8 +177,7 @@ public class OnlineSlotTests : SceneTest
 		Assert.False(title.partida5.activeSelf);
 		Assert.True(title.idnetNuevaPartida2.activeSelf);
 		title.jugarNuevaPartida5();
-		Main3.UserProgressExampleData2 posted = null;
-		I.Get<Main3.UserProgressExampleData2>("UserProgress2", (pair, e) => posted = pair.Value);
+		var posted = Saved<Main3.UserProgressExampleData2>("UserProgress2");
 		Assert.Equal("1", posted.APartida5NivelMax);
 		Assert.Equal("0", posted.APartida5EstrellasGanadas);
 	}

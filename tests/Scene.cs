@@ -29,6 +29,14 @@ public abstract class SceneTest
 	protected static UnityEngine.UI.Image[] Images(string name, int count) => Objects(name, count).Select(o => o.AddComponent<UnityEngine.UI.Image>()).ToArray();
 	protected static GameObject[] Named(string name) => Host.Scene.Where(o => o.name == name).ToArray();
 
+	/// <summary>What the signed-in player's account holds under <paramref name="key"/>, or null.</summary>
+	protected static T Saved<T>(string key) where T : class
+	{
+		T saved = null;
+		Idnet.I.Get<T>(key, (pair, e) => saved = pair.Value);
+		return saved;
+	}
+
 	/// <summary>The achievement banner prefab, with the "efecto1" effect it plays on arrival.</summary>
 	protected static GameObject Banner()
 	{

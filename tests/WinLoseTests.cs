@@ -117,9 +117,7 @@ public class WinLoseTests : BattleTest
 		Started();
 		game.muestroYouWin();
 		game.ganeSigo();
-		Main3.UserProgressExampleData2 saved = null;
-		I.Get<Main3.UserProgressExampleData2>("UserProgress2", (pair, e) => saved = pair.Value);
-		Assert.Equal("5", saved.APartida5NivelMax);
+		Assert.Equal("5", Saved<Main3.UserProgressExampleData2>("UserProgress2").APartida5NivelMax);
 	}
 
 	[Fact]
