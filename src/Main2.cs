@@ -1891,7 +1891,8 @@ public class Main2 : MonoBehaviour {
     /// <summary>
     /// A missing "APartida1NivelMax" key is taken as a first run, and the three local slots are
     /// written with zeroed data so later int.Parse calls find numbers. Otherwise, logged-in users
-    /// have their online slots fetched, and then everything is loaded through cargoConfiguracion.
+    /// have their online slots fetched. Either way, everything is then loaded through
+    /// cargoConfiguracion.
     /// </summary>
     public void meFijoGuardado(){
       // Only slot 1's key is tested. All three local slots are created together by the reseteo
@@ -1909,10 +1910,8 @@ public class Main2 : MonoBehaviour {
          // ... obtengo el valor clave
         Idnet.I.Get<UserProgressExampleData>("UserProgress", (keyValuePair, getException) => {
            if(getException != null){
-             // A failed fetch resets slot 4, and reseteoP4 posts a zeroed record back to the
-             // account when logged in. That zeroed record replaces what the server held under this
-             // key.
-             reseteoP4();
+             // A failed fetch leaves slot 4 as it was, so the record the server holds under this
+             // key is not replaced by zeros.
            }else{
                Debug.Log("ENTRO AQUI 2");
                // Could also check here whether the value is the default empty value not returning from the backend
@@ -1930,7 +1929,7 @@ public class Main2 : MonoBehaviour {
         // ... obtengo el valor clave 2
        Idnet.I.Get<UserProgressExampleData2>("UserProgress2", (keyValuePair, getException) => {
           if(getException != null){
-            reseteoP5();
+            // The slot is kept as it was.
           }else{
               Debug.Log("ENTRO AQUI 2a");
               // Could also check here whether the value is the default empty value not returning from the backend
@@ -1948,7 +1947,7 @@ public class Main2 : MonoBehaviour {
        // ... obtengo el valor clave 3
       Idnet.I.Get<UserProgressExampleData3>("UserProgress3", (keyValuePair, getException) => {
          if(getException != null){
-           reseteoP6();
+           // The slot is kept as it was.
          }else{
              Debug.Log("ENTRO AQUI 2v");
              // Could also check here whether the value is the default empty value not returning from the backend
@@ -1965,10 +1964,9 @@ public class Main2 : MonoBehaviour {
       });
         }
 
-     // Runs only on the branch where local keys already exist; the first-run branch does not load
-     // anything further.
-     cargoConfiguracion();
       }
+     // Runs on a first run too, so a signed-in player's online slots are loaded on a new device.
+     cargoConfiguracion();
 
 
     }
@@ -2330,7 +2328,7 @@ public class Main2 : MonoBehaviour {
     /// <summary>
     /// Loads all six slots. The online fetches complete asynchronously, while the local slots are
     /// parsed right away below. Each online slot's scalars are parsed from the record's strings,
-    /// and a failed fetch resets that slot.
+    /// and a failed fetch leaves that slot as it was.
     /// </summary>
     private void cargoConfiguracion(){
       if(Idnet.User.LoggedIn()){
@@ -2338,7 +2336,7 @@ public class Main2 : MonoBehaviour {
       Idnet.I.Get<UserProgressExampleData>("UserProgress", (keyValuePair, getException) => {
          if(getException != null){
            Debug.Log("ENTRO AQUI");
-           reseteoP4();
+           // The slot is kept as it was.
          }else{
              Debug.Log("ENTRO AQUI 2");
              // Could also check here whether the value is the default empty value not returning from the backend
@@ -2384,7 +2382,7 @@ public class Main2 : MonoBehaviour {
      Idnet.I.Get<UserProgressExampleData2>("UserProgress2", (keyValuePair, getException) => {
         if(getException != null){
           Debug.Log("ENTRO AQUI1a");
-          reseteoP5();
+          // The slot is kept as it was.
         }else{
             Debug.Log("ENTRO AQUI 2a");
             // Could also check here whether the value is the default empty value not returning from the backend
@@ -2427,7 +2425,7 @@ public class Main2 : MonoBehaviour {
     Idnet.I.Get<UserProgressExampleData3>("UserProgress3", (keyValuePair, getException) => {
        if(getException != null){
          Debug.Log("ENTRO AQUI1v");
-         reseteoP6();
+         // The slot is kept as it was.
        }else{
            Debug.Log("ENTRO AQUI 2v");
            // Could also check here whether the value is the default empty value not returning from the backend

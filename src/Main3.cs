@@ -2181,10 +2181,10 @@ public class Main3 : MonoBehaviour {
 			if (Idnet.User.LoggedIn ()) {
 
 				Idnet.I.Get<UserProgressExampleData>("UserProgress", (keyValuePair, getException) => {
-					// Any request error resets that online slot to zeros and, while logged in,
-					// posts the zeroed data back to the account.
+					// A request error leaves the slot as it was, in memory and in the account, so
+					// a passing network failure erases nothing.
 					if (getException != null) {
-						reseteoP4();
+						// The slot is kept as it was.
 					}else{
 						UnityEngine.Debug.Log ("ENTRO AQUI 2");
 						// An empty key means the account has no entry yet. The slot's fields are
@@ -2208,7 +2208,7 @@ public class Main3 : MonoBehaviour {
 				});
 				Idnet.I.Get<UserProgressExampleData2>("UserProgress2", (keyValuePair, getException) => {
 					if (getException != null) {
-						reseteoP5();
+						// The slot is kept as it was.
 					}else{
 
 						UnityEngine.Debug.Log ("ENTRO AQUI 2a");
@@ -2231,7 +2231,7 @@ public class Main3 : MonoBehaviour {
 				});
 				Idnet.I.Get<UserProgressExampleData3>("UserProgress3", (keyValuePair, getException) => {
 					if (getException != null) {
-						reseteoP6();
+						// The slot is kept as it was.
 					}else{
 
 						UnityEngine.Debug.Log ("ENTRO AQUI 2v");
@@ -2559,8 +2559,8 @@ public class Main3 : MonoBehaviour {
 
 	/// <summary>
 	/// Removes the stored entry for online slot 4. The next load then sees an empty key, or an
-	/// error that leads to a reset, depending on what the service returns. In-memory values are not
-	/// touched.
+	/// error, depending on what the service returns; either leaves the slot as it is. In-memory
+	/// values are not touched.
 	/// </summary>
 	public void borroDato(){
 		Idnet.I.DeleteKey("UserProgress", null);
@@ -2583,7 +2583,7 @@ public class Main3 : MonoBehaviour {
 				if (getException != null) {
 
 					UnityEngine.Debug.Log ("ENTRO AQUI");
-					reseteoP4();
+					// The slot is kept as it was.
 				}else{
 					UnityEngine.Debug.Log ("ENTRO AQUI 2");
 					if(string.IsNullOrEmpty(keyValuePair.Key)){
@@ -2635,7 +2635,7 @@ public class Main3 : MonoBehaviour {
 
 
 					UnityEngine.Debug.Log ("ENTRO AQUI1a");
-					reseteoP5();
+					// The slot is kept as it was.
 				}else{
 
 
@@ -2681,7 +2681,7 @@ public class Main3 : MonoBehaviour {
 
 
 					UnityEngine.Debug.Log ("ENTRO AQUI1v");
-					reseteoP6();
+					// The slot is kept as it was.
 				}else{
 
 

@@ -333,13 +333,14 @@ public class ScriptInicio : MonoBehaviour {
 	}
 	/// <summary>
 	/// A best level below 1 marks an empty online slot, so the new-game button is shown instead of
-	/// stats.
+	/// stats; a slot with a level hides it again.
 	/// </summary>
 	void muestroDatosP4(){
 		if (main.nivelMaxPartida4 >= 1) {
 			NivelP4.text = main.nivelMaxPartida4.ToString();
 			ManaP4.text = main.manaPartida4.ToString ();
 			EstrellasP4.text = main.estrellasGanadasPartida4.ToString ();
+			idnetNuevaPartida.SetActive(false);
 		} else {
 			idnetNuevaPartida.SetActive(true);
 		}
@@ -349,6 +350,7 @@ public class ScriptInicio : MonoBehaviour {
 			NivelP5.text = main.nivelMaxPartida5.ToString();
 			ManaP5.text = main.manaPartida5.ToString ();
 			EstrellasP5.text = main.estrellasGanadasPartida5.ToString ();
+			idnetNuevaPartida2.SetActive(false);
 		} else {
 			idnetNuevaPartida2.SetActive(true);
 		}
@@ -358,6 +360,7 @@ public class ScriptInicio : MonoBehaviour {
 			NivelP6.text = main.nivelMaxPartida6.ToString();
 			ManaP6.text = main.manaPartida6.ToString ();
 			EstrellasP6.text = main.estrellasGanadasPartida6.ToString ();
+			idnetNuevaPartida3.SetActive(false);
 		} else {
 			idnetNuevaPartida3.SetActive(true);
 		}
@@ -620,6 +623,10 @@ public class ScriptInicio : MonoBehaviour {
 				loguinIdnet.SetActive (false);
 				nombreJugador.text = "Hi, " + Idnet.User.Current.Nickname;
 				deslogueo.SetActive (true);
+				// The online slot panels hidden while signed out come back.
+				idnetPartidas.SetActive (true);
+				idnetPartidas2.SetActive (true);
+				idnetPartidas3.SetActive (true);
 				main.meFijoGuardado();
 				
 				// The three redraws wait 3 seconds, giving the saved data requested by

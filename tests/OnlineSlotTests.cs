@@ -46,6 +46,7 @@ public class OnlineSlotTests : SceneTest
 		Assert.False(title.loguinIdnet.activeSelf);
 		Assert.Equal("Hi, Player", title.nombreJugador.text);
 		Assert.True(title.deslogueo.activeSelf);
+		Assert.True(title.idnetPartidas.activeSelf && title.idnetPartidas2.activeSelf && title.idnetPartidas3.activeSelf);
 		Host.Step(3f);
 		Assert.True(main.slot5Ok);
 		Assert.True(title.partida5.activeSelf);
@@ -116,6 +117,29 @@ public class OnlineSlotTests : SceneTest
 		Assert.Equal(15, next.estrellasGanadasPartida6);
 		Assert.Equal(6, next.manaPartida6);
 		Assert.False(next.slot4Ok);
+
+		// A read that fails keeps the slot, in memory and in the account.
+		I.FailGets = true;
+		next.meFijoGuardado();
+		I.FailGets = false;
+		Assert.Equal(9, next.nivelMaxPartida6);
+		Assert.Equal("9", Saved<Main3.UserProgressExampleData3>("UserProgress3").APartida6NivelMax);
+	}
+
+	[Fact]
+	public void DataThatComesAfterTheSlotWasDrawnEmptyHidesItsNewGameButton()
+	{
+		var title = Title();
+		Host.Step(0.1f);
+		title.muestroLoguin();
+		Host.Step(3.1f);
+		Assert.True(title.idnetNuevaPartida2.activeSelf);
+
+		I.Post("UserProgress2", new Main3.UserProgressExampleData2(" 0|", " 0|", " 0|", "0", "7", "2", "3"), null);
+		title.clickJugar();
+		Assert.True(title.partida5.activeSelf);
+		Assert.Equal("3", title.NivelP5.text);
+		Assert.False(title.idnetNuevaPartida2.activeSelf);
 	}
 
 	[Fact]

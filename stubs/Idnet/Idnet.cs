@@ -1,6 +1,7 @@
 // Stand-in for the online sign-in and save service (not rebuilt): nobody is signed in at the start,
 // AutoLogin finds no stored session, LoginRegister signs in a local player, and the player's saved
-// values and unlocked achievements are kept in memory.
+// values and unlocked achievements are kept in memory. A test can make reads fail, as a network
+// error would.
 using System;
 using System.Collections.Generic;
 
@@ -25,6 +26,8 @@ namespace Idnet
 	{
 		/// <summary>The nickname of the local player that LoginRegister signs in.</summary>
 		public static string LocalNickname = "Player";
+		/// <summary>Set by a test: each Get answers a network error, as a passing failure would.</summary>
+		public static bool FailGets;
 		public static GameMode CurrentMode { get; set; }
 		public static string GameName { get; set; }
 		public static readonly List<AchievementUnlocker> Unlocked = new List<AchievementUnlocker>();
@@ -34,6 +37,7 @@ namespace Idnet
 		{
 			User.Current = null;
 			LocalNickname = "Player";
+			FailGets = false;
 			Unlocked.Clear();
 			saved.Clear();
 		}
@@ -73,7 +77,7 @@ namespace Idnet
 		public static void Get<T>(string key, Action<KeyValuePair<string, T>, Exception> callback)
 		{
 			object value;
-			try { Values().TryGetValue(key, out value); }
+			try { if (FailGets) throw new TimeoutException("No answer"); Values().TryGetValue(key, out value); }
 			catch (Exception e) { callback?.Invoke(new KeyValuePair<string, T>(key, default), e); return; }
 			callback?.Invoke(value is T t ? new KeyValuePair<string, T>(key, t) : default, null);
 		}
