@@ -17,8 +17,8 @@ public class DragDrop : MonoBehaviour {
 	/// </summary>
 	void OnMouseDown()
 	{
+		posOriginal = gameObject.transform.position;
 		if(muevo){
-			posOriginal = gameObject.transform.position;
 			offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector2(Input.mousePosition.x,Input.mousePosition.y));
 		}
 	}

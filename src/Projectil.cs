@@ -99,9 +99,13 @@ public class Projectil : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Checked every physics frame while overlapping. pego stops further steering once a hit lands.
+	/// Checked every physics frame while overlapping. pego stops further steering once a hit lands,
+	/// and further hits until the removal at the end of the frame.
 	/// </summary>
 	void OnTriggerStay2D(Collider2D colision) {
+		if (pego) {
+			return;
+		}
 		try {
 			if (colision.gameObject.GetComponent<CharacterEstado> ().Malo && !Malo) {
 				if (colision.gameObject.GetComponent<CharacterEstado> ().estadof == 6) {

@@ -88,7 +88,8 @@ public class cambiarMensaje2 : MonoBehaviour {
 	}
 	public void Continuo () {
 		muestroMensaje();
-		voyRestando();
+		// The payout step goes on with the seconds it had left, as counted by conteo.
+		Invoke ("voyRestando", 7 - (33 - conteo) % 7);
 		// Restarts the lifetime from the remaining seconds in conteo.
 		Invoke ("destrullo", (float)conteo);
 	}

@@ -364,5 +364,11 @@ public class TowerPowerTests : BattleTest
 		item.SendMessage("OnCollisionEnter2D", new Collision2D(zone));
 		item.SendMessage("OnMouseUp");
 		Assert.Equal(new Vector3(4, 3, 0).ToString(), item.transform.position.ToString());
+
+		var fixedItem = Build("Fixed", null, null, typeof(DragDrop));
+		fixedItem.transform.position = new Vector3(2, 2, 0);
+		fixedItem.SendMessage("OnMouseDown");
+		fixedItem.SendMessage("OnMouseUp");
+		Assert.Equal(new Vector3(2, 2, 0).ToString(), fixedItem.transform.position.ToString());
 	}
 }

@@ -166,6 +166,7 @@ public class UnitTests : BattleTest
 		var arrow = Host.Scene.Single(o => o.name.StartsWith("Arkero1Arrow"));
 		Assert.Equal(new[] { "Arkero1Arrow0(Clone)" }, new[] { arrow.name });
 		Touch(arrow, enemy, "OnTriggerStay2D");
+		Touch(arrow, enemy, "OnTriggerStay2D");
 		Assert.Equal(100f - 33f, enemy.GetComponent<CharacterEstado>().vida, 3);
 		Host.Step(0.02f);
 		Assert.True(arrow == null);

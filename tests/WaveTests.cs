@@ -95,6 +95,8 @@ public class WaveTests : BattleTest
 
 		Host.Step(32.1f);
 		Assert.Equal(4, Named("Marker(Clone)").Length);
+		game.MuestroPause();
+		game.SacoPause();
 		Host.Step(15f);
 		Named("Marker(Clone)")[3].SendMessage("OnMouseUp");
 		Assert.Equal(3300 + 150, game.plataTengo);
