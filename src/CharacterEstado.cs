@@ -89,18 +89,18 @@ public class CharacterEstado : MonoBehaviour
     }
 
     /// <summary>
-    /// The order matters in places. Upgrades are applied after segunEstado has already called
-    /// MoveTo, and tendriaQueTenerVida is taken last, so it records health after the upgrade
-    /// multipliers.
+    /// The order matters in places. The height offset and upgrades are set before segunEstado
+    /// calls MoveTo, so the first leg uses them, and tendriaQueTenerVida is taken last, so it
+    /// records health after the upgrade multipliers.
     /// </summary>
     void Start()
     {
-        segunEstado();
         segunTipoPocisionY();
         // Only heroes read saved upgrades; monsters keep the values they were given.
         if(!Malo){
             seguncharacterYUpgrade();
         }
+        segunEstado();
         // Each side listens for the death of the other side, so an archer that is aiming can stop
         // and walk on when its target dies.
         if(Malo){
@@ -1548,7 +1548,7 @@ public class CharacterEstado : MonoBehaviour
                     gOColicion.GetComponent<CharacterEstado>().muere();
                     ContinuoCaminando();
                 }
-                else{
+                else if(vida > 0){   // a partner told to walk on above keeps walking
                     gOColicion.GetComponent<CharacterEstado>().estadof = Random.Range(3,6);                
                     gOColicion.GetComponent<CharacterEstado>().cambioEstadoCharactere();
                 }        

@@ -23,8 +23,8 @@ public class ContarAtras : MonoBehaviour {
 	public void darle()
 	{
 
-		// Calling this again while a count is running starts a second chain, and the count then
-		// drops faster.
+		// Calling this again while a count is running restarts its wait, so only one chain counts.
+		CancelInvoke ("empezarAcontar");
 		Invoke ("empezarAcontar", 1f);
 	
 	}

@@ -3350,6 +3350,7 @@ public class InterfaceGame : MonoBehaviour {
 	public void SacoPause(){
 		main.sonidoClic();
 		if(estabaMusica){
+			estabaMusica = false;
 			main.musica = true;
 			me_fijoMusica();
 		}
@@ -3709,6 +3710,8 @@ public class InterfaceGame : MonoBehaviour {
 		if(main.sonido){
 			particleLogro.GetComponent<AudioSource>().Play();
 		}
+		// Each effect is removed on its own too, even when a later one has taken its place.
+		Destroy(particleLogro, 2f);
 		Invoke("eliminoParticleds", 2f);
 		Invoke("eliminoParticleds", 2.5f);
 		Invoke("eliminoParticleds", 3f);

@@ -251,10 +251,10 @@ public class Main : MonoBehaviour {
                     snd_Orda1.Play();
                     break;
                 case 2:
-                    snd_Orda1.Play();
+                    snd_Orda2.Play();
                     break;
                 case 3:
-                    snd_Orda1.Play();
+                    snd_Orda3.Play();
                     break;
             }
 

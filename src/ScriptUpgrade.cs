@@ -70,8 +70,9 @@ public class ScriptUpgrade : MonoBehaviour {
 		if (main.sonido) {
 			particleLogro.GetComponent<AudioSource>().Play();	
 		}
-		// particleLogro holds only the latest effect, so if a second effect starts within 2
-		// seconds the first one is never destroyed.
+		// particleLogro holds only the latest effect, so each effect is also removed on its own
+		// after 2 seconds, even when a second one has started meanwhile.
+		Destroy (particleLogro, 2);
 		Invoke ("eliminoParticle",2);
 		iTween.MoveTo (logroMostrar,iTween.Hash("y",-15,"easeType","linear","delay",2,"speed",20,"oncomplete","caminoSegunPunto","oncompletetarget",gameObject));
 	}
