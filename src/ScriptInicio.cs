@@ -49,7 +49,7 @@ public class ScriptInicio : MonoBehaviour {
 
 	private bool logueados;
 
-	private int numero;
+	private int estadoLoguin;
 
 	public GameObject creditNave;
 
@@ -110,7 +110,7 @@ public class ScriptInicio : MonoBehaviour {
 			nombreJugador.text = "Hi, " + Idnet.User.Current.Nickname;
 			deslogueo.SetActive (true);
 			// This sign-in counts as handled, so Update empties slots 4 to 6 at sign-out.
-			numero = 2;
+			estadoLoguin = 2;
 		}
 	}
 	
@@ -191,7 +191,7 @@ public class ScriptInicio : MonoBehaviour {
 		main.jugandoSlot = 4;
 		main.seteoMejorNivel (1);
 		main.sonidoClic ();
-		Invoke ("peteco1", 6);
+		Invoke ("cargoEsena", 6);
 		cambioEstadoPorton1 ();
 		main.seteoAnada ();
 		main.guardoDatos ();
@@ -201,7 +201,7 @@ public class ScriptInicio : MonoBehaviour {
 		main.jugandoSlot = 5;
 		main.seteoMejorNivel (1);
 		main.sonidoClic ();
-		Invoke ("peteco1", 6);
+		Invoke ("cargoEsena", 6);
 		cambioEstadoPorton1 ();
 		main.seteoAnada ();
 		main.guardoDatos ();
@@ -211,7 +211,7 @@ public class ScriptInicio : MonoBehaviour {
 		main.jugandoSlot = 6;
 		main.seteoMejorNivel (1);
 		main.sonidoClic ();
-		Invoke ("peteco1", 6);
+		Invoke ("cargoEsena", 6);
 		cambioEstadoPorton1 ();
 		main.seteoAnada ();
 		main.guardoDatos ();
@@ -223,7 +223,7 @@ public class ScriptInicio : MonoBehaviour {
 	/// </summary>
 	public void jugarNuevaPartida1(){
 		main.sonidoClic ();
-		Invoke ("peteco1", 4);
+		Invoke ("cargoEsena", 4);
 		cambioEstadoPorton1 ();
 		main.seteoAnada ();
 		main.jugandoSlot = 1;
@@ -235,24 +235,24 @@ public class ScriptInicio : MonoBehaviour {
 	/// Scene change happens only after the gate-closing animation, which is started at the same
 	/// moment as the Invoke.
 	/// </summary>
-	void peteco1(){
+	void cargoEsena(){
 		main.sonidoClic ();
 		gameObject.GetComponent<NavegarEsena> ().OnCLik ();
 	}
 
-	void peteco5(){
+	void cargoCreditos(){
 		main.sonidoClic ();
 		creditNave.GetComponent<NavegarEsena>().OnCLik ();
 	}
 
-	void peteco2(){
+	void cargoEsena2(){
 		main.sonidoClic ();
 		gameObject.GetComponent<NavegarEsena> ().OnCLik ();
 	}
 
 	public void jugarNuevaPartida2() {
 		main.sonidoClic ();
-		Invoke ("peteco1", 4);
+		Invoke ("cargoEsena", 4);
 		cambioEstadoPorton1 ();
 		main.seteoAnada ();
 		main.jugandoSlot = 2;
@@ -262,7 +262,7 @@ public class ScriptInicio : MonoBehaviour {
 
 	public void jugarNuevaPartida3(){
 		main.sonidoClic ();
-		Invoke ("peteco1", 4);
+		Invoke ("cargoEsena", 4);
 		cambioEstadoPorton1 ();
 		main.seteoAnada ();
 		main.jugandoSlot = 3;
@@ -509,44 +509,44 @@ public class ScriptInicio : MonoBehaviour {
 
 	public void ir_credits(){
 		main.sonidoClic ();
-		Invoke ("peteco5", 4);
+		Invoke ("cargoCreditos", 4);
 		cambioEstadoPorton1 ();
 	}
 
 	public void SeleccionoPartida1() {
 		main.sonidoClic ();
 		main.jugandoSlot = 1;
-		Invoke ("peteco1", 4);
+		Invoke ("cargoEsena", 4);
 		cambioEstadoPorton1 ();
 	}
 	public void SeleccionoPartida2() {
 		main.sonidoClic ();
 		main.jugandoSlot = 2;
-		Invoke ("peteco1", 4);
+		Invoke ("cargoEsena", 4);
 		cambioEstadoPorton1 ();
 	}
 	public void SeleccionoPartida3() {
 		main.sonidoClic ();
 		main.jugandoSlot = 3;
-		Invoke ("peteco1", 4);
+		Invoke ("cargoEsena", 4);
 		cambioEstadoPorton1 ();
 	}
 	public void SeleccionoPartida4() {
 		main.sonidoClic ();
 		main.jugandoSlot = 4;
-		Invoke ("peteco1", 4);
+		Invoke ("cargoEsena", 4);
 		cambioEstadoPorton1 ();
 	}
 	public void SeleccionoPartida5() {
 		main.sonidoClic ();
 		main.jugandoSlot = 5;
-		Invoke ("peteco1", 4);
+		Invoke ("cargoEsena", 4);
 		cambioEstadoPorton1 ();
 	}
 	public void SeleccionoPartida6() {
 		main.sonidoClic ();
 		main.jugandoSlot = 6;
-		Invoke ("peteco1", 4);
+		Invoke ("cargoEsena", 4);
 		cambioEstadoPorton1 ();
 	}
 
@@ -569,22 +569,22 @@ public class ScriptInicio : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Reloads slot 4 after the delayed data load, then redraws all slots; culo2 and culo3 do the
+	/// Reloads slot 4 after the delayed data load, then redraws all slots; refrescoSlot5 and refrescoSlot6 do the
 	/// same for slots 5 and 6.
 	/// </summary>
-	void culo(){
+	void refrescoSlot4(){
 		muestroDatosP4 ();
 		actualizoDatos ();
 		saberSlot ();
 	}
 
-	void culo2(){
+	void refrescoSlot5(){
 		muestroDatosP5 ();
 		actualizoDatos ();
 		saberSlot ();
 	}
 
-	void culo3(){
+	void refrescoSlot6(){
 		muestroDatosP6 ();
 		actualizoDatos ();
 		saberSlot ();
@@ -594,17 +594,17 @@ public class ScriptInicio : MonoBehaviour {
 	void Update () {
 
 
-		// Checked every frame because login and logout complete outside this script; numero
+		// Checked every frame because login and logout complete outside this script; estadoLoguin
 		// returns to 1 while signed out so the next sign-in is handled once. The first signed-out
 		// frame after a sign-in empties slots 4 to 6, so the next player sees only their own; the
 		// service counts nobody as signed in by then, so the resets post nothing.
 		if (Idnet.User.LoggedIn() == false) {
-			if (numero == 2) {
+			if (estadoLoguin == 2) {
 				main.reseteoP4 ();
 				main.reseteoP5 ();
 				main.reseteoP6 ();
 			}
-			numero = 1;
+			estadoLoguin = 1;
 			logueados = false;
 			idnetNuevaPartida.SetActive (false);
 			idnetPartidas.SetActive (false);
@@ -617,8 +617,8 @@ public class ScriptInicio : MonoBehaviour {
 			nombreJugador.text = "Hi, ";
 		} else {
 			// Runs once per sign-in, not every frame, so meFijoGuardado is requested only once.
-			if (numero == 1) {
-				numero++;
+			if (estadoLoguin == 1) {
+				estadoLoguin++;
 				logueados = true;
 				loguinIdnet.SetActive (false);
 				nombreJugador.text = "Hi, " + Idnet.User.Current.Nickname;
@@ -631,9 +631,9 @@ public class ScriptInicio : MonoBehaviour {
 				
 				// The three redraws wait 3 seconds, giving the saved data requested by
 				// meFijoGuardado time to arrive.
-				Invoke("culo",3);
-				Invoke("culo2",3);
-				Invoke("culo3",3);
+				Invoke("refrescoSlot4",3);
+				Invoke("refrescoSlot5",3);
+				Invoke("refrescoSlot6",3);
 			}
 		}
 	}

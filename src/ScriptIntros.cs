@@ -28,10 +28,10 @@ public class ScriptIntros : MonoBehaviour
 		cambioEstadoPorton3();
 		// The 4-second delay gives the closing animation and sound time to play before the scene
 		// advances.
-		Invoke("sepe",4);
+		Invoke("cargoEsena",4);
 	}
 
-	void sepe()
+	void cargoEsena()
 	{
 		intro.OnCLik();
 	}

@@ -13,7 +13,7 @@ public partial class ScriptMapa : MonoBehaviour {
 	/// flag and never disables one, so a flag enabled by an earlier call stays on beside the new
 	/// one.
 	/// </summary>
-	void muestroZegun(){							
+	void muestroBanderaPelea(){							
 	// Only slots 1 to 6 are handled. Any other value of main.jugandoSlot matches no case, so the
 	// method returns without touching any flag or the particle position.
 	switch(main.jugandoSlot){

@@ -9,12 +9,12 @@ public partial class ScriptMapa : MonoBehaviour {
 		main = GameObject.FindGameObjectWithTag ("Main3").GetComponent<Main3> ();
 		// FindGameObjectWithTag returns null when no object has the tag, so these lines throw
 		// unless objects tagged "cargoUpgrade" and "cargoLogro" exist in the scene.
-		petitoLoco=GameObject.FindGameObjectWithTag("cargoUpgrade").GetComponent<NavegarEsena>();
-		petitoLoco2=GameObject.FindGameObjectWithTag("cargoLogro").GetComponent<NavegarEsena>();
+		navegarUpgrades=GameObject.FindGameObjectWithTag("cargoUpgrade").GetComponent<NavegarEsena>();
+		navegarLogros=GameObject.FindGameObjectWithTag("cargoLogro").GetComponent<NavegarEsena>();
 	}
 
 	
-	void petisoLoco(){
+	void cargoHome(){
 
 		Debug.Log ("ejecuto esto");
 		// Home navigation uses the NavegarEsena on this same object, not one found by tag.
@@ -22,14 +22,14 @@ public partial class ScriptMapa : MonoBehaviour {
 	
 
 	}
-	void petisoLoco2(){
+	void cargoUpgrades(){
 		Debug.Log ("ejecuto esto Upgrade");
-		petitoLoco.OnCLik();
+		navegarUpgrades.OnCLik();
 
 	}
-	void petisoLoco10(){
+	void cargoLogros(){
 		Debug.Log ("ejecuto Logros");
-		petitoLoco2.OnCLik();
+		navegarLogros.OnCLik();
 	}
 
 	void cambioEstadoPorton1(){
@@ -41,9 +41,9 @@ public partial class ScriptMapa : MonoBehaviour {
 
 	public void irHome(){
 		main.sonidoClic ();
-		// Invoke looks the method up by name, so renaming petisoLoco breaks this silently. The 4 s
+		// Invoke looks the method up by name, so renaming cargoHome breaks this silently. The 4 s
 		// delay lets the gate-closing animation and sound finish before the screen changes.
-		Invoke ("petisoLoco", 4f);
+		Invoke ("cargoHome", 4f);
 		cambioEstadoPorton1 ();
 		Debug.Log ("Ir Home");
 	}
@@ -51,13 +51,13 @@ public partial class ScriptMapa : MonoBehaviour {
 		main.sonidoClic ();
 		main.yaFuiUpgrades = true;
 		Debug.Log ("Ir Upgrades");
-		Invoke ("petisoLoco2", 4f);
+		Invoke ("cargoUpgrades", 4f);
 		cambioEstadoPorton1 ();
 	}
 	public void irLogros(){
 		main.sonidoClic ();
 		Debug.Log ("Ir Logros");
-		Invoke ("petisoLoco10", 4f);
+		Invoke ("cargoLogros", 4f);
 		cambioEstadoPorton1 ();
 	}
 
@@ -73,7 +73,7 @@ public partial class ScriptMapa : MonoBehaviour {
 		popUpLevel.GetComponent<PopUpLevel>().actualizoDatosMostrar(levelSelected);
 	}
 
-	void ledoy(){
+	void chequeoHistoria(){
 		
 		fijarmeSiSaleHistoria();
 		
@@ -82,14 +82,14 @@ public partial class ScriptMapa : MonoBehaviour {
 	void Start (){
 
 
-		// Both branches run the same setup. The first visit also schedules ledoy after 6 s and
+		// Both branches run the same setup. The first visit also schedules chequeoHistoria after 6 s and
 		// sets tutoHistoria, so that call happens only once.
 		if(main.tutoHistoria==false){
 			Presentacion1.SetActive(false);
 			Presentacion2.SetActive(false);
 			Presentacion3.SetActive(false);
 			Presentacion4.SetActive(false);
-			Invoke("ledoy", 6);
+			Invoke("chequeoHistoria", 6);
 			main.tutoHistoria=true;
 			
 			main.estadoVentana = 3;

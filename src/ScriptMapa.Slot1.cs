@@ -22,12 +22,12 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 		case 1: //Estamos avanzando *de stage 2 a stage 3*
 			banderas_si [0].enabled = false;
 			banderas_no [0].enabled = false;
-			// Invoke finds the method by its name string at run time. If muestroZegun is renamed
+			// Invoke finds the method by its name string at run time. If muestroBanderaPelea is renamed
 			// and this string is not, the compiler does not catch it, and the move to the next
 			// stage never starts. The 2.3 second delay is counted in scaled game time, so a time
 			// scale of zero holds it back. Each call to segun_slot1 queues one more invocation, so
-			// two calls before the first delay ends run muestroZegun twice.
-			Invoke ("muestroZegun", 2.3f);
+			// two calls before the first delay ends run muestroBanderaPelea twice.
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		// Each case repeats every assignment of the case below it and adds one more cleared index.
 		// A change to how a cleared flag looks must therefore be made the same way in every case
@@ -37,11 +37,11 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_no [0].enabled = false;
 			banderas_pelea [0].enabled = false;
 			// This is the flag of the stage being reached. Both its images end up off so that only
-			// the animation started by muestroZegun marks it. Its banderas_pelea entry is
+			// the animation started by muestroBanderaPelea marks it. Its banderas_pelea entry is
 			// deliberately not written, the same as in every case up to 20.
 			banderas_si [1].enabled = false;
 			banderas_no [1].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		// By the labels on the cases, level n is the move from stage n+1 to stage n+2. For
 		// example, level 3 is stage 4 to 5, and index 2 is the one hidden here.
@@ -54,7 +54,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [1].enabled = false;
 			banderas_si [2].enabled = false;
 			banderas_no [2].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 4: //5-6
 			banderas_si [0].enabled = true;
@@ -68,7 +68,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [2].enabled = false;
 			banderas_si [3].enabled = false;
 			banderas_no [3].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 5: //6-7
 			banderas_si [0].enabled = true;
@@ -85,7 +85,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [3].enabled = false;
 			banderas_si [4].enabled = false;
 			banderas_no [4].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 6: //7-8
 			banderas_si [0].enabled = true;
@@ -105,7 +105,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [4].enabled = false;
 			banderas_si [5].enabled = false;
 			banderas_no [5].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 7: //8-9
 			banderas_si [0].enabled = true;
@@ -128,7 +128,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [5].enabled = false;
 			banderas_si [6].enabled = false;
 			banderas_no [6].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 8: //9-10
 			banderas_si [0].enabled = true;
@@ -154,7 +154,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [6].enabled = false;
 			banderas_si [7].enabled = false;
 			banderas_no [7].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 9: //10-11
 			banderas_si [0].enabled = true;
@@ -183,7 +183,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [7].enabled = false;
 			banderas_si [8].enabled = false;
 			banderas_no [8].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 10: //11-12
 			banderas_si [0].enabled = true;
@@ -215,7 +215,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [8].enabled = false;
 			banderas_si [9].enabled = false;
 			banderas_no [9].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 11: //12-13
 			banderas_si [0].enabled = true;
@@ -250,7 +250,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [9].enabled = false;
 			banderas_si [10].enabled = false;
 			banderas_no [10].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 12: //13-14
 			banderas_si [0].enabled = true;
@@ -288,7 +288,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [10].enabled = false;
 			banderas_si [11].enabled = false;
 			banderas_no [11].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 13: //14-15
 			banderas_si [0].enabled = true;
@@ -329,7 +329,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [11].enabled = false;
 			banderas_si [12].enabled = false;
 			banderas_no [12].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 14: //15-16
 			banderas_si [0].enabled = true;
@@ -373,7 +373,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [12].enabled = false;
 			banderas_si [13].enabled = false;
 			banderas_no [13].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 15: //16-17
 			banderas_si [0].enabled = true;
@@ -420,7 +420,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [13].enabled = false;
 			banderas_si [14].enabled = false;
 			banderas_no [14].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 16: //17-18
 			banderas_si [0].enabled = true;
@@ -470,7 +470,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [14].enabled = false;
 			banderas_si [15].enabled = false;
 			banderas_no [15].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 17: //18-19
 			banderas_si [0].enabled = true;
@@ -523,7 +523,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [15].enabled = false;
 			banderas_si [16].enabled = false;
 			banderas_no [16].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 18: //19-20
 			banderas_si [0].enabled = true;
@@ -579,7 +579,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [16].enabled = false;
 			banderas_si [17].enabled = false;
 			banderas_no [17].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 19: //20-21
 			banderas_si [0].enabled = true;
@@ -638,7 +638,7 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [17].enabled = false;
 			banderas_si [18].enabled = false;
 			banderas_no [18].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case 20: //21-22
 			banderas_si [0].enabled = true;
@@ -700,12 +700,12 @@ public partial class ScriptMapa : UnityEngine.MonoBehaviour {
 			banderas_pelea [18].enabled = false;
 			banderas_si [19].enabled = false;
 			banderas_no [19].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		// Level 21 is the last case and works differently from all the others. All twenty flags,
 		// indices 0 to 19, show banderas_si, and both banderas_no and banderas_pelea are turned
 		// off, including banderas_pelea[19]. No index is left hidden as the next stage, and
-		// muestroZegun is not scheduled, so the map does not animate. This case needs only 20
+		// muestroBanderaPelea is not scheduled, so the map does not animate. This case needs only 20
 		// entries in each array, because index 20 is never touched.
 		case 21: //22-23
 			banderas_si [0].enabled = true;

@@ -6,7 +6,7 @@ public partial class ScriptMapa : MonoBehaviour {
 	/// <summary>
 	/// For a highest-level value n from 1 to 20, this marks the levels at indices 0 to n-2 as won
 	/// and clears the markers at index n-1, which is the current level. It then schedules
-	/// muestroZegun to run 2.3 seconds later. A value of 21 marks indices 0 to 19 as won and
+	/// muestroBanderaPelea to run 2.3 seconds later. A value of 21 marks indices 0 to 19 as won and
 	/// schedules nothing. Every other value, including 0, negatives and anything above 21, matches
 	/// no case, so no marker changes and the guide is not scheduled. Entries above index n-1 are
 	/// never written, so they keep whatever state the scene or earlier code gave them.
@@ -30,12 +30,12 @@ public partial class ScriptMapa : MonoBehaviour {
 			// off.
 			banderas_no[0].enabled = false;
 
-			// Invoke finds the method by its string name when it runs, so renaming muestroZegun
+			// Invoke finds the method by its string name when it runs, so renaming muestroBanderaPelea
 			// gives no compile error and the delayed call no longer finds it. The 2.3 second delay
 			// counts in scaled game time. Each call to this method queues another invocation, so
 			// running it twice shows the guide twice unless the pending call is cancelled by the
 			// same name.
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 		break;
 
@@ -53,7 +53,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[1].enabled = false;
 			banderas_no[1].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 		break;
 
@@ -68,7 +68,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[2].enabled = false;
 			banderas_no[2].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 		break;
 
@@ -87,7 +87,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[3].enabled = false;
 			banderas_no[3].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 		break;
 
@@ -108,7 +108,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[4].enabled = false;
 			banderas_no[4].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 		break;
 
@@ -132,7 +132,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[5].enabled = false;
 			banderas_no[5].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -159,7 +159,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[6].enabled = false;
 			banderas_no[6].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -189,7 +189,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[7].enabled = false;
 			banderas_no[7].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -222,7 +222,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[8].enabled = false;
 			banderas_no[8].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -258,7 +258,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[9].enabled = false;
 			banderas_no[9].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -297,7 +297,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[10].enabled = false;
 			banderas_no[10].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -339,7 +339,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[11].enabled = false;
 			banderas_no[11].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -384,7 +384,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[12].enabled = false;
 			banderas_no[12].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -432,7 +432,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[13].enabled = false;
 			banderas_no[13].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -483,7 +483,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[14].enabled = false;
 			banderas_no[14].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -537,7 +537,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[15].enabled = false;
 			banderas_no[15].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -594,7 +594,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[16].enabled = false;
 			banderas_no[16].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -654,7 +654,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[17].enabled = false;
 			banderas_no[17].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -717,7 +717,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[18].enabled = false;
 			banderas_no[18].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 
@@ -784,7 +784,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[19].enabled = false;
 			banderas_no[19].enabled = false;
 
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 
 			break;
 

@@ -11,7 +11,7 @@ public partial class ScriptMapa : MonoBehaviour {
 	void segun_slot5 ()
 	{
 		// Only 1 to 21 have a case. Zero, a negative value or anything above 21 matches nothing:
-		// no flag changes and muestroZegun is never scheduled. The highest index used is 19, so
+		// no flag changes and muestroBanderaPelea is never scheduled. The highest index used is 19, so
 		// banderas_si, banderas_no and banderas_pelea each need at least twenty elements, or case
 		// 21 throws IndexOutOfRangeException. Cases do not fall through, so every case must
 		// restate all earlier flags itself.
@@ -22,10 +22,10 @@ public partial class ScriptMapa : MonoBehaviour {
 		case 1:
 			banderas_si[0].enabled = false;
 			banderas_no[0].enabled = false;
-			// Invoke looks up muestroZegun by name at run time, so the compiler does not catch a
+			// Invoke looks up muestroBanderaPelea by name at run time, so the compiler does not catch a
 			// rename. The 2.3 second delay runs in scaled game time. Calling segun_slot5 again
 			// before it fires queues a second call.
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 2: index 0 is beaten and index 1 is current.
 		case 2:
@@ -40,7 +40,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			// The current index gets neither flag here, and banderas_pelea[1] is not changed.
 			banderas_si[1].enabled = false;
 			banderas_no[1].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 3: indices 0 and 1 are beaten and index 2 is current.
 		case 3:
@@ -53,10 +53,10 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[2].enabled = false;
 			banderas_no[2].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 4, for example: si is on and no and pelea are off for 0, 1 and 2. Index 3 loses both
-		// si and no but keeps its pelea. Indices 4 and up stay as they were. Then muestroZegun is
+		// si and no but keeps its pelea. Indices 4 and up stay as they were. Then muestroBanderaPelea is
 		// scheduled.
 		case 4:
 			banderas_si[0].enabled = true;
@@ -71,7 +71,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[3].enabled = false;
 			banderas_no[3].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 5: indices 0 to 3 are beaten and index 4 is current.
 		case 5:
@@ -90,7 +90,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[4].enabled = false;
 			banderas_no[4].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 6: indices 0 to 4 are beaten and index 5 is current.
 		case 6:
@@ -112,7 +112,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[5].enabled = false;
 			banderas_no[5].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 7: indices 0 to 5 are beaten and index 6 is current.
 		case 7:
@@ -137,7 +137,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[6].enabled = false;
 			banderas_no[6].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 8: indices 0 to 6 are beaten and index 7 is current.
 		case 8:
@@ -165,7 +165,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[7].enabled = false;
 			banderas_no[7].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 9: indices 0 to 7 are beaten and index 8 is current.
 		case 9:
@@ -196,7 +196,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[8].enabled = false;
 			banderas_no[8].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 10: indices 0 to 8 are beaten and index 9 is current.
 		case 10:
@@ -230,7 +230,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[9].enabled = false;
 			banderas_no[9].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 11: indices 0 to 9 are beaten and index 10 is current.
 		case 11:
@@ -267,7 +267,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[10].enabled = false;
 			banderas_no[10].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 12: indices 0 to 10 are beaten and index 11 is current.
 		case 12:
@@ -307,7 +307,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[11].enabled = false;
 			banderas_no[11].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 13: indices 0 to 11 are beaten and index 12 is current.
 		case 13:
@@ -350,7 +350,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[12].enabled = false;
 			banderas_no[12].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 14: indices 0 to 12 are beaten and index 13 is current.
 		case 14:
@@ -396,7 +396,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[13].enabled = false;
 			banderas_no[13].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 15: indices 0 to 13 are beaten and index 14 is current.
 		case 15:
@@ -445,7 +445,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[14].enabled = false;
 			banderas_no[14].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 16: indices 0 to 14 are beaten and index 15 is current.
 		case 16:
@@ -497,7 +497,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[15].enabled = false;
 			banderas_no[15].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 17: indices 0 to 15 are beaten and index 16 is current.
 		case 17:
@@ -552,7 +552,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[16].enabled = false;
 			banderas_no[16].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 18: indices 0 to 16 are beaten and index 17 is current.
 		case 18:
@@ -610,7 +610,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[17].enabled = false;
 			banderas_no[17].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 19: indices 0 to 17 are beaten and index 18 is current.
 		case 19:
@@ -671,7 +671,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[18].enabled = false;
 			banderas_no[18].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 20: indices 0 to 18 are beaten and index 19, the last used, is current.
 		case 20:
@@ -735,10 +735,10 @@ public partial class ScriptMapa : MonoBehaviour {
 			
 			banderas_si[19].enabled = false;
 			banderas_no[19].enabled = false;
-			Invoke ("muestroZegun",2.3f);
+			Invoke ("muestroBanderaPelea",2.3f);
 			break;
 		// n = 21: all twenty indices are beaten. Unlike every other case, no current level is
-		// cleared and nothing is invoked, so muestroZegun is not called for this value. Index 20
+		// cleared and nothing is invoked, so muestroBanderaPelea is not called for this value. Index 20
 		// is never accessed.
 		case 21:
 			banderas_si[0].enabled = true;

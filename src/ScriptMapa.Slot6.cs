@@ -6,13 +6,13 @@ public partial class ScriptMapa : MonoBehaviour {
 	/// <summary>
 	/// Sets the map flags for how far slot six has got. For a value n from 2 to 20, stops 0 to n-2
 	/// count as passed: each shows its "si" flag, and its "no" and "pelea" flags are switched off.
-	/// Stop n-1 is the current one, so its "si" and "no" are both hidden. muestroZegun is then
+	/// Stop n-1 is the current one, so its "si" and "no" are both hidden. muestroBanderaPelea is then
 	/// queued for 2.3 seconds later. Nothing in this method ever turns a "no" or "pelea" flag on;
 	/// it only turns them off.
 	/// </summary>
 	private void segun_slot6 () {//según acabemos en 1 de los posibles niveles..
 		// Only the values 1 to 21 are handled. Anything else, including 0, a negative or 22 and
-		// up, matches no case. No flag is touched and muestroZegun is never queued, so the map
+		// up, matches no case. No flag is touched and muestroBanderaPelea is never queued, so the map
 		// keeps whatever state the scene already had.
 		switch (main.nivelMaxPartida6) {
 		// On the first level nothing has been passed yet, so index 0 is the current stop and is
@@ -21,9 +21,9 @@ public partial class ScriptMapa : MonoBehaviour {
 		case(1):
 			banderas_si[0].enabled = false;//apaga la "si" aqui siempre, por el siguiente:
 			banderas_no[0].enabled = false;//nunca se cumple lo de llego hasta aqui...(ese no del 20% por "no")
-			// muestroZegun is looked up by its name as a string, so renaming that method breaks
+			// muestroBanderaPelea is looked up by its name as a string, so renaming that method breaks
 			// every case here without a compile error. The problem only shows up at run time.
-			Invoke ("muestroZegun", 2.3f);//y lo hacemos desaparecer siempre, pero detras hay una reja pa jamas haberlo activao
+			Invoke ("muestroBanderaPelea", 2.3f);//y lo hacemos desaparecer siempre, pero detras hay una reja pa jamas haberlo activao
 			break;
 		// From here up to case 20, each case is the one before it plus one more passed stop. The
 		// index that was hidden as the current stop in case n-1 is shown as passed in case n.
@@ -33,7 +33,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[0].enabled = false;//para que se apague el de pelealo mas alante...
 			banderas_si[1].enabled = false;//en 2 se apaga el que llega aqui (el del 20%-->si tiene exito)
 			banderas_no[1].enabled = false;//el aspa tambien ha muerto en 2, cagonlaostia
-			Invoke ("muestroZegun", 2.3f);//y lo volvemos a esconder
+			Invoke ("muestroBanderaPelea", 2.3f);//y lo volvemos a esconder
 			break;
 		case(3):
 			banderas_si[0].enabled = true;//asiqueda igual que case(2)
@@ -44,7 +44,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[1].enabled = false;//2 pelealo apagao
 			banderas_si[2].enabled = false;
 			banderas_no[2].enabled = false;//3 fracasao, apagao
-			Invoke ("muestroZegun", 2.3f);//y al hoyo otra vez
+			Invoke ("muestroBanderaPelea", 2.3f);//y al hoyo otra vez
 			break;
 		// Worked example for n = 4: si[0] to si[2] are on, and no[0] to no[2] and pelea[0] to
 		// pelea[2] are off. si[3] and no[3] are off, while pelea[3] and every index from 4 upward
@@ -61,7 +61,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[2].enabled = false;
 			banderas_si[3].enabled = false;
 			banderas_no[3].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(5):
 			banderas_si[0].enabled = true;
@@ -78,7 +78,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[3].enabled = false;
 			banderas_si[4].enabled = false;
 			banderas_no[4].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(6):
 			banderas_si[0].enabled = true;
@@ -98,7 +98,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[4].enabled = false;
 			banderas_si[5].enabled = false;
 			banderas_no[5].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			// The order of the assignments inside a case does not matter, since each line writes a
 			// different flag. What matters is the pattern of indices: n-1 lines for passed stops,
 			// then the two hides at index n-1.
@@ -124,7 +124,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[5].enabled = false;
 			banderas_si[6].enabled = false;
 			banderas_no[6].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(8):
 			banderas_si[0].enabled = true;
@@ -150,7 +150,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[6].enabled = false;
 			banderas_si[7].enabled = false;
 			banderas_no[7].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(9):
 			banderas_si[0].enabled = true;
@@ -179,7 +179,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[7].enabled = false;
 			banderas_si[8].enabled = false;
 			banderas_no[8].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(10):
 			banderas_si[0].enabled = true;
@@ -211,7 +211,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[8].enabled = false;
 			banderas_si[9].enabled = false;
 			banderas_no[9].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(11):
 			banderas_si[0].enabled = true;
@@ -246,7 +246,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[9].enabled = false;
 			banderas_si[10].enabled = false;
 			banderas_no[10].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(12):
 			banderas_si[0].enabled = true;
@@ -284,7 +284,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[10].enabled = false;
 			banderas_si[11].enabled = false;
 			banderas_no[11].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(13):
 			banderas_si[0].enabled = true;
@@ -325,7 +325,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[11].enabled = false;
 			banderas_si[12].enabled = false;
 			banderas_no[12].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(14):
 			banderas_si[0].enabled = true;
@@ -369,7 +369,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[12].enabled = false;
 			banderas_si[13].enabled = false;
 			banderas_no[13].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;	
 		case(15):
 			banderas_si[0].enabled = true;
@@ -416,7 +416,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[13].enabled = false;
 			banderas_si[14].enabled = false;
 			banderas_no[14].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(16):
 			banderas_si[0].enabled = true;
@@ -466,7 +466,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[14].enabled = false;
 			banderas_si[15].enabled = false;
 			banderas_no[15].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(17):
 			banderas_si[0].enabled = true;
@@ -519,7 +519,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[15].enabled = false;
 			banderas_si[16].enabled = false;
 			banderas_no[16].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;		
 		case(18):
 			banderas_si[0].enabled = true;
@@ -575,7 +575,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[16].enabled = false;
 			banderas_si[17].enabled = false;
 			banderas_no[17].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(19):
 			banderas_si[0].enabled = true;
@@ -634,7 +634,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[17].enabled = false;
 			banderas_si[18].enabled = false;
 			banderas_no[18].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		case(20):
 			banderas_si[0].enabled = true;
@@ -696,7 +696,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_pelea[18].enabled = false;
 			banderas_si[19].enabled = false;
 			banderas_no[19].enabled = false;
-			Invoke ("muestroZegun", 2.3f);
+			Invoke ("muestroBanderaPelea", 2.3f);
 			break;
 		// Final level: all twenty stops, 0 to 19, are marked as passed. No index is hidden as a
 		// current stop, and index 20 is never touched, so the arrays do not need a 21st entry.
@@ -761,7 +761,7 @@ public partial class ScriptMapa : MonoBehaviour {
 			banderas_si[19].enabled = true;
 			banderas_no[19].enabled = false;
 			banderas_pelea[19].enabled = false;
-			// muestroZegun is not queued here, so on the last level this method never brings the
+			// muestroBanderaPelea is not queued here, so on the last level this method never brings the
 			// guide up. If the final stop ever moves to a different case, the Invoke line has to
 			// go with it.
 			break;

@@ -11,7 +11,7 @@ public partial class ScriptMapa : MonoBehaviour
 	public Animator Porton,Porton2,logo;
     public bool estadoPorton = true;
     Main3 main;
-    private NavegarEsena petitoLoco,petitoLoco2;
+    private NavegarEsena navegarUpgrades,navegarLogros;
     private int estadoPresentacion = 1;
 	public ParticleSystem particulas;
 	public AudioSource sonidoParticulas;
@@ -571,7 +571,7 @@ public partial class ScriptMapa : MonoBehaviour
     public void cargoLevel()
     {
         main.sonidoBtn2();
-		Invoke ("petisoLoco3", 2f);
+		Invoke ("cargoEsenaNivel", 2f);
         cambioEstadoPorton1();
 
         Debug.Log(" Cargo nivel >> " + levelSelected);
@@ -580,7 +580,7 @@ public partial class ScriptMapa : MonoBehaviour
 	/// Level n loads scene build index n + 5, for example level 1 loads index 6 and level 20 loads
 	/// index 25. A levelSelected outside 1 to 20 loads nothing.
 	/// </summary>
-	void petisoLoco3(){
+	void cargoEsenaNivel(){
 
 			switch( levelSelected){
 						case 1:
