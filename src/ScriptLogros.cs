@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class ScriptLogros : MonoBehaviour
 {
     private Main3 main;
-    private NavegarEsena petitoLoco2;
+    private NavegarEsena navegarMapa;
     public Text nivelMejor;
     public Text manaCantidad;
     public Text estrellasCantidad;
@@ -36,7 +36,7 @@ public class ScriptLogros : MonoBehaviour
     void Awake()
     {  
         main = GameObject.FindGameObjectWithTag("Main3").GetComponent<Main3>();
-        petitoLoco2 = GameObject.FindGameObjectWithTag("CarcoMapa").GetComponent<NavegarEsena>();
+        navegarMapa = GameObject.FindGameObjectWithTag("CarcoMapa").GetComponent<NavegarEsena>();
     }
     /// <summary>
     /// This order sets the window state on main first, then fills the texts and achievement rows
@@ -431,9 +431,9 @@ public class ScriptLogros : MonoBehaviour
     public void irMapa()
     { 
         main.sonidoClic();
-        // The method name is passed as a string, so it must match petisoLoco2 exactly. If this
+        // The method name is passed as a string, so it must match cargoMapa exactly. If this
         // object is destroyed before the four seconds pass, the call does not happen.
-        Invoke("petisoLoco2",4.0f);
+        Invoke("cargoMapa",4.0f);
         cambioEstadoPorton1();
         Debug.Log("Ir Mapa");
     }
@@ -441,9 +441,9 @@ public class ScriptLogros : MonoBehaviour
     /// <summary>
     /// Hands navigation to the NavegarEsena component found in Awake.
     /// </summary>
-    private void petisoLoco2()
+    private void cargoMapa()
     {
-        petitoLoco2.OnCLik();
+        navegarMapa.OnCLik();
     }
 
     /// <summary>

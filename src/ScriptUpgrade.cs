@@ -34,15 +34,15 @@ public class ScriptUpgrade : MonoBehaviour {
 	public ParticleSystem particulas;
 	public AudioSource sonidoParticula;
 
-	NavegarEsena petitoLoco2;
+	NavegarEsena navegarMapa;
 
 	/// <summary>
 	/// Both objects must exist with the tags "Main3" and "CarcoMapa" when the scene loads, or every
-	/// later call through main or petitoLoco2 fails.
+	/// later call through main or navegarMapa fails.
 	/// </summary>
 	void Awake(){
 		main = GameObject.FindGameObjectWithTag ("Main3").GetComponent<Main3> ();
-		petitoLoco2 = GameObject.FindGameObjectWithTag("CarcoMapa").GetComponent<NavegarEsena>();
+		navegarMapa = GameObject.FindGameObjectWithTag("CarcoMapa").GetComponent<NavegarEsena>();
 	}
 
 	/// <summary>
@@ -386,8 +386,8 @@ public class ScriptUpgrade : MonoBehaviour {
 		case 1:
 			// Available stars are earned minus spent, the same figure that actualizo_datos shows;
 			// with 10 earned and 6 spent, 4 remain, enough for a cost of 4.
-			int toques1 = main.estrellasGanadasPartida1 - main.estrellasGastadasPartida1;
-			if (toques1 >= costoSeleccion) {
+			int estrellasDisponibles = main.estrellasGanadasPartida1 - main.estrellasGastadasPartida1;
+			if (estrellasDisponibles >= costoSeleccion) {
 				// Only the flag is set, so buying the same upgrade again still charges
 				// costoSeleccion; upSeleccionada and costoSeleccion must be set by the selection
 				// button before this runs.
@@ -409,8 +409,8 @@ public class ScriptUpgrade : MonoBehaviour {
 			}
 			break;
 		case 2:
-			toques1 = main.estrellasGanadasPartida2 - main.estrellasGastadasPartida2;
-			if (toques1 >= costoSeleccion) {
+			estrellasDisponibles = main.estrellasGanadasPartida2 - main.estrellasGastadasPartida2;
+			if (estrellasDisponibles >= costoSeleccion) {
 				main.UpgradePartida2 [upSeleccionada] = 1;
 				main.estrellasGastadasPartida2 = main.estrellasGastadasPartida2 + costoSeleccion;
 				if(costoSeleccion==4){
@@ -426,8 +426,8 @@ public class ScriptUpgrade : MonoBehaviour {
 			}
 			break;
 		case 3:
-			toques1 = main.estrellasGanadasPartida3 - main.estrellasGastadasPartida3;
-			if (toques1 >= costoSeleccion) {
+			estrellasDisponibles = main.estrellasGanadasPartida3 - main.estrellasGastadasPartida3;
+			if (estrellasDisponibles >= costoSeleccion) {
 				main.UpgradePartida3 [upSeleccionada] = 1;
 				main.estrellasGastadasPartida3 = main.estrellasGastadasPartida3 + costoSeleccion;
 				if(costoSeleccion==4){
@@ -443,8 +443,8 @@ public class ScriptUpgrade : MonoBehaviour {
 			}
 			break;
 		case 4:
-			toques1 = main.estrellasGanadasPartida4 - main.estrellasGastadasPartida4;
-			if (toques1 >= costoSeleccion) {
+			estrellasDisponibles = main.estrellasGanadasPartida4 - main.estrellasGastadasPartida4;
+			if (estrellasDisponibles >= costoSeleccion) {
 				main.UpgradePartida4 [upSeleccionada] = 1;
 				main.estrellasGastadasPartida4 = main.estrellasGastadasPartida4 + costoSeleccion;
 				if(costoSeleccion==4){
@@ -460,8 +460,8 @@ public class ScriptUpgrade : MonoBehaviour {
 			}
 			break;
 		case 5:
-			toques1 = main.estrellasGanadasPartida5 - main.estrellasGastadasPartida5;
-			if (toques1 >= costoSeleccion) {
+			estrellasDisponibles = main.estrellasGanadasPartida5 - main.estrellasGastadasPartida5;
+			if (estrellasDisponibles >= costoSeleccion) {
 				main.UpgradePartida5 [upSeleccionada] = 1;
 				main.estrellasGastadasPartida5 = main.estrellasGastadasPartida5 + costoSeleccion;
 				if(costoSeleccion==4){
@@ -477,8 +477,8 @@ public class ScriptUpgrade : MonoBehaviour {
 			}
 			break;
 		case 6:
-			toques1 = main.estrellasGanadasPartida6 - main.estrellasGastadasPartida6;
-			if (toques1 >= costoSeleccion) {
+			estrellasDisponibles = main.estrellasGanadasPartida6 - main.estrellasGastadasPartida6;
+			if (estrellasDisponibles >= costoSeleccion) {
 				main.UpgradePartida6 [upSeleccionada] = 1;
 				main.estrellasGastadasPartida6 = main.estrellasGastadasPartida6 + costoSeleccion;
 				if(costoSeleccion==4){
@@ -666,8 +666,8 @@ public class ScriptUpgrade : MonoBehaviour {
 		}
 	}
 
-	void petisoLoco2(){
-		petitoLoco2.OnCLik ();
+	void cargoMapa(){
+		navegarMapa.OnCLik ();
 	}
 
 	/// <summary>
@@ -713,7 +713,7 @@ public class ScriptUpgrade : MonoBehaviour {
 	/// </summary>
 	public void irMapa(){
 		main.sonidoClic ();
-		Invoke ("petisoLoco2",4);
+		Invoke ("cargoMapa",4);
 		cambioEstadoPorton1 ();
 		Debug.Log ("Ir Mapa");
 	}
