@@ -50,7 +50,7 @@ public class CharacterEstado : MonoBehaviour
     /// <summary>
     /// True until the first death call; guards the sound, coins and notification.
     /// </summary>
-    private bool tantra = true;      // ya sono mi muerte?
+    private bool muerteSinSonar = true;      // ya sono mi muerte?
     private bool Arkero = false;     //soy ese pibe que en lugar de pelear arko
     private bool logs = true;
     public barraVida barra;          //todas las barras //hago dos mas diferentes //0 sangre 1 vida que siempre uso yo 
@@ -1702,9 +1702,9 @@ public class CharacterEstado : MonoBehaviour
     /// Random.Range(0, 10) gives 0..9, so the message spawns on 2 values out of 10, about 20% of
     /// calls.
     /// </summary>
-    public void mensajeLoco(){ //cuando me pegan o me matan o cualquier cosa hago un coso con un numerito que me decia cuanto me descontaron para verlo en el campo
-        int loco = Random.Range(0,10);
-        if(loco == 0 || loco == 5){
+    public void muestroMensajeGolpe(){ //cuando me pegan o me matan o cualquier cosa hago un coso con un numerito que me decia cuanto me descontaron para verlo en el campo
+        int azar = Random.Range(0,10);
+        if(azar == 0 || azar == 5){
             Instantiate(main.mensaje,transform.position,Quaternion.identity);
         }
     }
@@ -1775,10 +1775,10 @@ public class CharacterEstado : MonoBehaviour
                 logs = false;
                 main.seteoLogro(13,1);
             }
-            // tantra also guards the coin payout and the notification, so a monster pays and
+            // muerteSinSonar also guards the coin payout and the notification, so a monster pays and
             // notifies only once however often muere runs.
-            if(tantra){   //todos los characters tienen sonido de muerte, suena una sola vez
-                tantra = false;
+            if(muerteSinSonar){   //todos los characters tienen sonido de muerte, suena una sola vez
+                muerteSinSonar = false;
                 switch(Charactere){
                     case 1: main.main.sonidoMuereMalo1(); break;
                     case 2: main.main.sonidoMuereMalo2(); break;
@@ -1804,8 +1804,8 @@ public class CharacterEstado : MonoBehaviour
         }
         else{
                 // Heroes get a death sound and notification once, and pay no coins.
-                if(tantra){
-                    tantra = false;
+                if(muerteSinSonar){
+                    muerteSinSonar = false;
                     switch(Charactere){
                         case 1: main.main.sonidoGuerreroMuere(); break;
                         case 2: main.main.sonidoNomoMuere(); break;
@@ -1836,7 +1836,7 @@ public class CharacterEstado : MonoBehaviour
     void Update()
     {
         // Because this runs every frame, muere is entered many times after death. The one-time
-        // effects inside it are guarded by the logs and tantra flags.
+        // effects inside it are guarded by the logs and muerteSinSonar flags.
         if(vida <= 0){ //me quedo sin vida para
             iTween.Pause(gameObject);
             muere();

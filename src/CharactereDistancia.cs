@@ -67,31 +67,31 @@ public class CharactereDistancia : MonoBehaviour {
 								// Distance is target x minus own x, so a target on the left or at
 								// the same x gives no positive value, fires nothing, yet still
 								// resets the counter.
-								float cosas = projectilCordenada.transform.position.x - gameObject.GetComponentInParent<Transform> ().position.x;
+								float distancia = projectilCordenada.transform.position.x - gameObject.GetComponentInParent<Transform> ().position.x;
 								contador = 0;
 								// Bands: above 6 uses prefab 0, 4 to 6 prefab 1, 2 to 4 prefab 2,
 								// 0 to 2 prefab 3. For example, 5.5 picks prefab 1.
-								if (cosas > 6) {
+								if (distancia > 6) {
 									(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									// tipo is sent to envioFlecha on the next trigger contact, so
 									// it reflects the previous shot's range, not the current one.
 									tipo = 4;
  
-								} else if (cosas <= 6 && cosas > 4) {
+								} else if (distancia <= 6 && distancia > 4) {
  
 									(Instantiate (projectil [1], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									tipo=4;
-								} else if (cosas <= 4 && cosas > 2) {
+								} else if (distancia <= 4 && distancia > 2) {
  
 									(Instantiate (projectil [2], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=4;
-								} else if (cosas <= 2 && cosas > 1) {
+								} else if (distancia <= 2 && distancia > 1) {
  
 									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=3;
-								} else if (cosas <= 1 && cosas > 0) {
+								} else if (distancia <= 1 && distancia > 0) {
 									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=0;
 								}
@@ -121,26 +121,26 @@ public class CharactereDistancia : MonoBehaviour {
 								(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 							} else {
 								gameObject.GetComponentInParent<CharacterEstado>().sonidoFlechaso();
-								float cosas = projectilCordenada.transform.position.x - gameObject.GetComponentInParent<Transform> ().position.x;
+								float distancia = projectilCordenada.transform.position.x - gameObject.GetComponentInParent<Transform> ().position.x;
 								contador = 0;
-								if (cosas > 6) {
+								if (distancia > 6) {
 									(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo = 4;
 									
-								} else if (cosas <= 6 && cosas > 4) {
+								} else if (distancia <= 6 && distancia > 4) {
 									
 									(Instantiate (projectil [1], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									
 									tipo=4;
-								} else if (cosas <= 4 && cosas > 2) {
+								} else if (distancia <= 4 && distancia > 2) {
 									
 									(Instantiate (projectil [2], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=4;
-								} else if (cosas <= 2 && cosas > 1) {
+								} else if (distancia <= 2 && distancia > 1) {
 									
 									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=3;
-								} else if (cosas <= 1 && cosas > 0) {
+								} else if (distancia <= 1 && distancia > 0) {
 									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=0;
 								}
@@ -172,27 +172,27 @@ public class CharactereDistancia : MonoBehaviour {
 								(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 							} else {
 								gameObject.GetComponentInParent<CharacterEstado>().sonidoFlechaso();
-								float cosas = projectilCordenada.transform.position.x - gameObject.GetComponentInParent<Transform> ().position.x;
+								float distancia = projectilCordenada.transform.position.x - gameObject.GetComponentInParent<Transform> ().position.x;
 								contador = 0;
-								if (cosas > 6) {
+								if (distancia > 6) {
 									(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									tipo = 4;
  
-								} else if (cosas <= 6 && cosas > 4) {
+								} else if (distancia <= 6 && distancia > 4) {
  
 									(Instantiate (projectil [1], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									tipo=4;
-								} else if (cosas <= 4 && cosas > 2) {
+								} else if (distancia <= 4 && distancia > 2) {
  
 									(Instantiate (projectil [2], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=4;
-								} else if (cosas <= 2 && cosas > 1) {
+								} else if (distancia <= 2 && distancia > 1) {
  
 									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=3;
-								} else if (cosas <= 1 && cosas > 0) {
+								} else if (distancia <= 1 && distancia > 0) {
 									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=0;
 								}
@@ -222,27 +222,27 @@ public class CharactereDistancia : MonoBehaviour {
 								(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 							} else {
 								gameObject.GetComponentInParent<CharacterEstado>().sonidoFlechaso();
-								float cosas = projectilCordenada.transform.position.x - gameObject.GetComponentInParent<Transform> ().position.x;
+								float distancia = projectilCordenada.transform.position.x - gameObject.GetComponentInParent<Transform> ().position.x;
 								contador = 0;
-								if (cosas > 6) {
+								if (distancia > 6) {
 									(Instantiate (projectil [0], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									tipo = 4;
  
-								} else if (cosas <= 6 && cosas > 4) {
+								} else if (distancia <= 6 && distancia > 4) {
  
 									(Instantiate (projectil [1], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
  
 									tipo=4;
-								} else if (cosas <= 4 && cosas > 2) {
+								} else if (distancia <= 4 && distancia > 2) {
 									
 									(Instantiate (projectil [2], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=4;
-								} else if (cosas <= 2 && cosas > 1) {
+								} else if (distancia <= 2 && distancia > 1) {
 									
 									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=3;
-								} else if (cosas <= 1 && cosas > 0) {
+								} else if (distancia <= 1 && distancia > 0) {
 									(Instantiate (projectil [3], transform.position, Quaternion.identity) as GameObject).GetComponent<Projectil> ().dat = upgrade;
 									tipo=0;
 								}

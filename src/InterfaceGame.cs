@@ -108,14 +108,14 @@ public class InterfaceGame : MonoBehaviour {
 
 	//saber donde se coloca la torre en el tablero
 	private Vector3 cordenadaTorre;
-	private GameObject Torretaa;
+	private GameObject torretaElegida;
 
 	//Codigo pertinente por si clikeas muchas veces la botonera
 	private bool muestroBotonera1;
 
 	//si esta en pause le dice que puede parar
 	public bool Pause;
-	private bool mue;
+	private bool nivelTerminado;
 	//la pausa corto los characteres de la orda que se estaban mandando
 	private bool ordaCortada;
 
@@ -175,12 +175,12 @@ public class InterfaceGame : MonoBehaviour {
 		main.sonidoClic();
 		// The 6-second delay gives the gate-closing animation time to play before the scene
 		// changes.
-		Invoke("petisoLoco",6f);
+		Invoke("cargoMapa",6f);
 		cambioEstadoPorton1();
 		Debug.Log("Ir Home");
 	}
 	
-	private void petisoLoco(){
+	private void cargoMapa(){
 		
 		Debug.Log("ejecuto esto");
 		// Pause is lifted first so music and unit state come back before leaving.
@@ -188,7 +188,7 @@ public class InterfaceGame : MonoBehaviour {
 		gameObject.GetComponent<NavegarEsena>().OnCLik();
 
 	}
-	private void petisoLocoReinicio(){
+	private void cargoReinicio(){
 		Debug.Log("ejecuto esto REinicio");
 		// The scene index is Nivel + 5: level 1 is scene 6 and level 20 is scene 25. Any other
 		// level loads nothing.
@@ -1718,7 +1718,7 @@ public class InterfaceGame : MonoBehaviour {
 		segunNivelMaximoTorre();
 		// Target, position and path are stored before the toggle. A click that closes the panel
 		// still overwrites the tower target.
-		Torretaa = torreta;
+		torretaElegida = torreta;
 		cordenadaTorre = cordenada;
 		donde = dondes;
 		main.sonidoBtn2();
@@ -1751,7 +1751,7 @@ public class InterfaceGame : MonoBehaviour {
 		// The empty tower spot is destroyed and the explosion plays at its position. Then
 		// tipoTorre (1-7) and the stored path donde (1-3) choose the tower prefab. Achievement 14
 		// is counted before the switch, whatever the type.
-		Destroy(Torretaa);
+		Destroy(torretaElegida);
 		seteoLogro(14);
 		partiulasTorre(cordenadaTorre);
 		switch(tipoTorre){
@@ -2994,11 +2994,11 @@ public class InterfaceGame : MonoBehaviour {
 		//Este es el ultimo frame de la ultima orda ya puede ser que se le canto el orto al jugador :) 
 		// The tenth wave is counted when it is sent; it is fought once Level has sent its last unit,
 		// and a pause that cut its sending holds the win until the rest has come.
-		if(ordaNumero == 10 && !gameObject.GetComponent<Level>().IsInvoking("pepe") && !Pause){
+		if(ordaNumero == 10 && !gameObject.GetComponent<Level>().IsInvoking("mandoProximoCharacter") && !Pause){
 
 			if(sabercuantosQuedan() > 0){}else{
-				if(!mue){
-					mue =true;
+				if(!nivelTerminado){
+					nivelTerminado =true;
 					muestroYouWin();
 					main.paraMusicaLevel(Nivel);
 					MuestroPause();
@@ -3006,8 +3006,8 @@ public class InterfaceGame : MonoBehaviour {
 			}
 		}
 		//Pum Youlode
-		if(vidas == 0 && !mue){
-			mue = true;
+		if(vidas == 0 && !nivelTerminado){
+			nivelTerminado = true;
 			muestroYoulose();
 			MuestroPause();
 			main.paraMusicaLevel(Nivel);
@@ -3315,7 +3315,7 @@ public class InterfaceGame : MonoBehaviour {
 			return;
 		}
 		Pause = true;
-		ordaCortada = gameObject.GetComponent<Level>().IsInvoking("pepe");
+		ordaCortada = gameObject.GetComponent<Level>().IsInvoking("mandoProximoCharacter");
 		try{
 			gameObject.GetComponent<Level>().paroMandarOrdas();
 		}catch{}
@@ -3398,7 +3398,7 @@ public class InterfaceGame : MonoBehaviour {
 	}
 	public void confirmoSiMapa(){
 		main.paraMusicaLevel(Nivel);
-		Invoke("petisoLoco",6f);
+		Invoke("cargoMapa",6f);
 		cambioEstadoPorton1();
 	}
 	public void llamoOrda(){
@@ -3657,7 +3657,7 @@ public class InterfaceGame : MonoBehaviour {
 	//VolverAJugargateSala
 	public void confirmoSiReinicio(){
 		// Restart waits 4 seconds for the gate animation before reloading the level scene.
-		Invoke("petisoLocoReinicio",4f);
+		Invoke("cargoReinicio",4f);
 		cambioEstadoPorton1();
 	}
 

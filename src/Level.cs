@@ -83,7 +83,7 @@ public class Level : MonoBehaviour {
 		Invoke("mandoOrda3",34);
 	}
 	/// <summary>
-	/// Skip: CancelInvoke with no name stops every pending call on this component, pepe and proxima
+	/// Skip: CancelInvoke with no name stops every pending call on this component, mandoProximoCharacter and proxima
 	/// included, then sends the pending wave at once.
 	/// </summary>
 	public void CanseloOrda()
@@ -107,7 +107,7 @@ public class Level : MonoBehaviour {
 	/// go out at 2, 4, 6 and 8 seconds; at 10 proxima is scheduled for 40. An empty list goes
 	/// straight to the wait.
 	/// </summary>
-	public void pepe(){
+	public void mandoProximoCharacter(){
 		if(indCharacter < mandarOrdaf.Length){
 			// On the tenth wave the last unit is sent without advancing or rescheduling, so no
 			// further wave follows.
@@ -116,7 +116,7 @@ public class Level : MonoBehaviour {
 			}else {
 				agregoCharacterEsenario(mandarOrdaf[indCharacter]);
 				indCharacter++;
-				Invoke("pepe",2);
+				Invoke("mandoProximoCharacter",2);
 			}
 		}else {
 			// SE ACABO ESTA ORDA PASO A OTRA 
@@ -139,7 +139,7 @@ public class Level : MonoBehaviour {
 	void mandoCharacteres (int[] characteresMost)
 	{
 		mandarOrdaf = characteresMost;
-		Invoke("pepe",2);
+		Invoke("mandoProximoCharacter",2);
 	}
 	void agregoCharacterEsenario(int charactere)
 	{
@@ -544,7 +544,7 @@ public class Level : MonoBehaviour {
 	/// <summary>
 	/// Resume. If the marker countdown has time left, restart it and send the pending wave after
 	/// that many seconds; paused at 12, the wave comes 12 seconds after resuming. If the markers
-	/// cannot be read, unit sending resumes through pepe instead.
+	/// cannot be read, unit sending resumes through mandoProximoCharacter instead.
 	/// </summary>
 	public void ContinuoMandarOrdas(){
 		try
@@ -569,7 +569,7 @@ public class Level : MonoBehaviour {
 		catch
 		{
 			Debug.Log("CONTINUE POE ");
-			pepe();
+			mandoProximoCharacter();
 		}
 	}
 	public void Continuo()
@@ -596,7 +596,7 @@ public class Level : MonoBehaviour {
 			CancelInvoke("mandoOrda3");
 			break;
 		}
-		CancelInvoke("pepe");
+		CancelInvoke("mandoProximoCharacter");
 		CancelInvoke("proxima");
 
 		instancias[0].GetComponent<cambiarMensaje2>().pauseOrda();

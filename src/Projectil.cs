@@ -116,7 +116,7 @@ public class Projectil : MonoBehaviour {
 					
 					colision.gameObject.GetComponent<CharacterEstado> ().pegaFlechaso ();
 					colision.gameObject.GetComponent<CharacterEstado> ().actualizoBarra ();
-					colision.gameObject.GetComponent<CharacterEstado> ().mensajeLoco ();
+					colision.gameObject.GetComponent<CharacterEstado> ().muestroMensajeGolpe ();
 					// Destroy runs at the end of the frame, so the hit and death handling below
 					// still completes.
 					destruir ();
@@ -142,7 +142,7 @@ public class Projectil : MonoBehaviour {
 				colision.gameObject.GetComponent<CharacterEstado> ().vida -= FuerzaGolpe;				
 				colision.gameObject.GetComponent<CharacterEstado> ().pegaFlechaso ();
 				colision.gameObject.GetComponent<CharacterEstado> ().actualizoBarra ();
-				colision.gameObject.GetComponent<CharacterEstado> ().mensajeLoco ();
+				colision.gameObject.GetComponent<CharacterEstado> ().muestroMensajeGolpe ();
 				colision.gameObject.GetComponent<CharacterEstado> ().muestroSangre ();
 				destruir ();
 				if (colision.gameObject.GetComponent<CharacterEstado> ().vida <= 0) {

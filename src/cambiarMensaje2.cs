@@ -7,7 +7,7 @@ public class cambiarMensaje2 : MonoBehaviour {
 	public Sprite[] imagenMensaje;
 	int imag,plataMeregreza;
 	public int cuantoVale;
-	Level main;
+	Level level;
 	public int conteo=35;
 	 public GameObject[] monedaMostrar;
 
@@ -25,40 +25,40 @@ public class cambiarMensaje2 : MonoBehaviour {
 		Invoke ("voyRestando", 7.0f);
 	}
 	void Awake() {
-		main = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<Level> ();
+		level = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<Level> ();
 	}
 	void OnMouseUp() {
-		if (main.main.Pause == true) {
+		if (level.main.Pause == true) {
 		} else {
 			// Values outside 1 to 5 pay nothing, but sounds, refresh and removal still run.
 			switch (plataMeregreza) {
 			case 1:
 				Instantiate (monedaMostrar [0], this.transform.position, Quaternion.identity);
-				main.main.plataTengo += 300;
+				level.main.plataTengo += 300;
 				break;
 			case 2:
 				Instantiate (monedaMostrar [1], this.transform.position, Quaternion.identity);
-				main.main.plataTengo += 200;
+				level.main.plataTengo += 200;
 				break;
 			case 3:
 				Instantiate (monedaMostrar [2], this.transform.position, Quaternion.identity);
-				main.main.plataTengo += 150;
+				level.main.plataTengo += 150;
 				break;
 			case 4:
 				Instantiate (monedaMostrar [3], this.transform.position, Quaternion.identity);
-				main.main.plataTengo += 100;
+				level.main.plataTengo += 100;
 				break;
 			case 5:
 				Instantiate (monedaMostrar [4], this.transform.position, Quaternion.identity);
-				main.main.plataTengo += 50;
+				level.main.plataTengo += 50;
 				break;
 			}
-			main.main.main.sonidoCoin ();
-			main.main.main.sonidoClic ();
-			main.main.actualizoDatos ();
-			main.main.llamoOrda ();
+			level.main.main.sonidoCoin ();
+			level.main.main.sonidoClic ();
+			level.main.actualizoDatos ();
+			level.main.llamoOrda ();
 			CancelInvoke ();
-			main.CanseloOrda ();
+			level.CanseloOrda ();
 			destrullo();
 		}
 	}
@@ -95,7 +95,7 @@ public class cambiarMensaje2 : MonoBehaviour {
 	}
 
 	void destrullo () {
-		main.sacoOrdasd ();
+		level.sacoOrdasd ();
 	}
 	void Update () {
 		
