@@ -17,7 +17,7 @@ public class Escape : MonoBehaviour {
 		if(Input.GetKeyDown (KeyCode.Escape)) {
 			switch (_main.estadoVentana){
 			case 1:
-				GameObject.FindGameObjectWithTag("MainCamera").GetComponent<appauit>().OnClick();
+				GameObject.FindGameObjectWithTag("MainCamera").GetComponent<AppQuit>().OnClick();
 				break;
 			case 2:
 				GameObject.FindGameObjectWithTag("MainCamera").GetComponent<ScriptInicio>().clickAtras();

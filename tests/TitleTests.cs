@@ -12,7 +12,7 @@ public class TitleTests : SceneTest
 		main.meFijoGuardado();
 	}
 
-	ScriptInicio Title() => Camera(3, typeof(ScriptInicio), typeof(Escape), typeof(appauit)).GetComponent<ScriptInicio>();
+	ScriptInicio Title() => Camera(3, typeof(ScriptInicio), typeof(Escape), typeof(AppQuit)).GetComponent<ScriptInicio>();
 
 	void UseSlot1()
 	{
@@ -204,8 +204,8 @@ public class TitleTests : SceneTest
 	[Fact]
 	public void QuitWebLinkShareAndAccordion()
 	{
-		var buttons = Build("Buttons", null, go => go.GetComponent<OpenURL>().url = "https://example.org/game", typeof(appauit), typeof(OpenURL), typeof(Share), typeof(Acordeon));
-		buttons.GetComponent<appauit>().OnClick();
+		var buttons = Build("Buttons", null, go => go.GetComponent<OpenURL>().url = "https://example.org/game", typeof(AppQuit), typeof(OpenURL), typeof(Share), typeof(Acordeon));
+		buttons.GetComponent<AppQuit>().OnClick();
 		Assert.True(Host.QuitCalled);
 		buttons.GetComponent<OpenURL>().OnClick();
 		Assert.Equal(new[] { "https://example.org/game" }, Host.OpenedUrls);
