@@ -36,9 +36,7 @@ public class DragDrop : MonoBehaviour {
 	void OnMouseDrag()
 	{
 		if(muevo){
-			Vector2 curPos = new Vector2(Input.mousePosition.x,Input.mousePosition.y);
-			Vector3 curPosition = Camera.main.ScreenToWorldPoint(curPos) + offset;
-			transform.position = curPosition;
+			transform.position = Camera.main.ScreenToWorldPoint(new Vector2(Input.mousePosition.x,Input.mousePosition.y)) + offset;
 		}
 	}
 	void OnCollisionEnter2D (Collision2D col)

@@ -1730,7 +1730,7 @@ public class InterfaceGame : MonoBehaviour {
 			botoneraTorreVista = true;
 			main.sonidoBtn2();
 			BotoneraTorres.SetActive(true);
-			BotoneraTorres.transform.position = new Vector3(cordenada.x,cordenada.y,cordenada.z);
+			BotoneraTorres.transform.position = cordenada;
 		}
 	}
 

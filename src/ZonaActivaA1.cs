@@ -49,9 +49,9 @@ public class ZonaActivaA1 : MonoBehaviour {
                 }
                 break;
             case 2:
-                // Passes a copy of this zone's position plus the zone object itself so the menu
+                // Passes this zone's position plus the zone object itself so the menu
                 // knows where to place the tower and which slot it uses.
-                main.muestroBotoneraTorre(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z), camino, gameObject);
+                main.muestroBotoneraTorre(gameObject.transform.position, camino, gameObject);
                 break;
             case 3:
                 main.ocultoBotoneraTorres();

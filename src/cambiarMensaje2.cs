@@ -91,7 +91,7 @@ public class cambiarMensaje2 : MonoBehaviour {
 		// The payout step goes on with the seconds it had left, as counted by conteo.
 		Invoke ("voyRestando", 7 - (33 - conteo) % 7);
 		// Restarts the lifetime from the remaining seconds in conteo.
-		Invoke ("destrullo", (float)conteo);
+		Invoke ("destrullo", conteo);
 	}
 
 	void destrullo () {
