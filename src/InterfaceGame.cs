@@ -3341,7 +3341,7 @@ public class InterfaceGame : MonoBehaviour {
 		}catch{}
 	}
 
-	private void sacoPau(){
+	private void sacoPopPausado(){
 		PopPausado.SetActive(false);
 	}
 	/// <summary>
@@ -3356,7 +3356,7 @@ public class InterfaceGame : MonoBehaviour {
 		}
 		animacionPopPause.SetBool("Muestro", false);
 
-		sacoPau();
+		sacoPopPausado();
 		Pause = false;
 		try{
 			// Waves are resumed only while ordaNumero is below 10, or while the pause cut the
